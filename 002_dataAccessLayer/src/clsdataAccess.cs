@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using System.Data.OleDb;
+
+namespace dataAccessLayer
+{
+    /// <summary>
+    /// Shares one connection across callers; getData and the one-argument runQuery and runCommand
+    /// all expect openConnection to have been called first.
+    /// </summary>
+    public class clsdataAccess
+    {
+         /// <summary>
+         /// The database file is looked up next to the executable, so moving it breaks every query
+         /// here.
+         /// </summary>
+         public OleDbConnection mycon = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + Application.StartupPath + "\\mabnaM19.mdb;Mode=ReadWrite|Share Deny None;Persist Security Info=False");
+        public OleDbCommand olParamCommand = new OleDbCommand();
+
+        public void openConnection()
+        {
+            // A failed open is swallowed, so later calls fail instead and those failures are
+            // swallowed too.
+            try { mycon.Open(); }
+            catch (Exception ex) { string i = ex.ToString(); }
+        }
+
+        public void closeConnection()
+        {
+            mycon.Close();
+        }
+
+        public OleDbDataReader getData(string query)
+        {
+            try
+            {
+                OleDbCommand olSelect = new OleDbCommand();
+                olSelect.CommandText = query;
+                olSelect.Connection = mycon;
+                // The reader keeps mycon busy; close it before issuing another command on this
+                // connection.
+                OleDbDataReader dr = olSelect.ExecuteReader();
+                return dr;
+
+            }
+            catch (Exception ex) { string i = ex.ToString(); return null; }
+        }
+
+        public OleDbDataReader getData(string query, OleDbConnection con)
+        {
+            try
+            {
+                OleDbCommand olSelect = new OleDbCommand();
+                olSelect.CommandText = query;
+                olSelect.Connection = con;
+                OleDbDataReader dr = olSelect.ExecuteReader();
+
+                return dr;
+
+            }
+            catch (Exception ex) { string i = ex.ToString(); return null; }
+        }
+
+
+        public void runQuery(string query)
+        {
+            try
+            {
+                OleDbCommand olSelect = new OleDbCommand();
+                olSelect.CommandText = query;
+                olSelect.Connection = mycon;
+                olSelect.ExecuteNonQuery();
+            }
+            catch (Exception ex) { string i = ex.ToString(); }
+        }
+
+        public void runQuery(string query, OleDbConnection con)
+        {
+            OleDbCommand olSelect = new OleDbCommand();
+            olSelect.CommandText = query;
+            olSelect.Connection = con;
+            // Unlike the other methods, this one opens and closes the given connection itself, so
+            // it must arrive closed, and exceptions reach the caller.
+            con.Open();
+            olSelect.ExecuteNonQuery();
+            con.Close();
+        }
+
+        public void runCommand(OleDbCommand olCommand)
+        {
+            try
+            {
+                // Overwrites any connection already set on the command.
+                olCommand.Connection = mycon;
+                olCommand.ExecuteNonQuery();
+            }
+            catch (Exception ex) { string i = ex.ToString(); }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using dataAccessLayer;
+using commonlayer;
+using System.Collections;
+
+
+
+namespace facade
+{
+    public class totalInfoFacade
+    {
+        /// <summary>
+        /// Returns the city list used to fill the city combo box.
+        /// </summary>
+        public ArrayList cityArr()
+        {
+            cityDto city = new cityDto();
+            Dao dao = new Dao();
+
+            ArrayList aryList = dao.fillCityCombo();
+
+            return aryList;
+        }
+    }
+}

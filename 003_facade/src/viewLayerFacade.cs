@@ -1,0 +1,25 @@
+using System;
+using System.Drawing;
+
+namespace facade
+{
+    public class viewLayerFacade
+    {
+        /// <summary>
+        /// DpiX divided by 2.54 gives dots per centimetre, and dividing by 10 gives dots per
+        /// millimetre. At 96 dpi this is 37.795, then 3.78.
+        /// </summary>
+        public double XdotinMM(Graphics g)
+        {
+            double XdotinInc = g.DpiX / 2.54;
+            double XdotinMM = XdotinInc / 10;
+            return Math.Round(XdotinMM, 2);
+        }
+        public double YdotinMM(Graphics g)
+        {
+            double YdotinInc = g.DpiY / 2.54;
+            double YdotinMM = YdotinInc / 10;
+            return Math.Round(YdotinMM, 2);
+        }
+    }
+}
