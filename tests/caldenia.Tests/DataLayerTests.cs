@@ -1,0 +1,151 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using commonlayer;
+using dataAccessLayer;
+using Xunit;
+
+namespace caldenia.Tests
+{
+    /// <summary>The data layer through the Jet stand-in, as the screens call it.</summary>
+    public class DataLayerTests : DbTest
+    {
+        private readonly Dao dao = new Dao();
+
+        /// <summary>Adds a project as the project page does and opens it; returns its ID.</summary>
+        internal static int NewProject(string name)
+        {
+            Dao dao = new Dao();
+            GlobalVar.projectId = 0;
+            dao.insertProject(name, "12", "34", "1", "owner", "address", "arch", "5", "super", "6");
+            GlobalVar.projectId = dao.newProjectID();
+            return GlobalVar.projectId;
+        }
+
+        /// <summary>A wall with two layers (brick 200 mm (11), then polystyrene 50 mm (31)); returns the wall's ID.</summary>
+        internal static int WallWithTwoLayers(int pid, string name)
+        {
+            Dao dao = new Dao();
+            dao.Septums(pid.ToString(), name, "0", "0", "10", "", "", "False", "0", "False", "0.13", "0.04", "0", "False", 1, 0, 0);
+            int wall = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single(w => w.Name == name).ID;
+            dao.Septums(pid.ToString(), "brick", "0", "0", "0", "11", "200", "False", wall.ToString(), "False", "", "", "0", "False", 1, 0, 0);
+            dao.Septums(pid.ToString(), "insulation", "0", "0", "0", "31", "50", "False", wall.ToString(), "True", "", "", "0", "False", 2, 0, 0);
+            return wall;
+        }
+
+        [Fact]
+        public void CityListComesFromTheSeed()
+        {
+            ArrayList cities = dao.fillCityCombo();
+            Assert.True(cities.Count > 0);
+            cityDto first = (cityDto)cities[0];
+            Assert.Equal(1, first.ID);
+            Assert.False(first.Is_New);
+            Assert.Contains(cities.Cast<cityDto>(), c => c.Hot);
+        }
+
+        [Fact]
+        public void UserMaterialIsAddedUpdatedFoundAndDeleted()
+        {
+            dao.insertStuff("my brick", "1800", "0.72", "", "200", "100", "300", false, false);
+            Assert.Equal(1, dao.fetchStuff("my brick"));
+            StuffDto added = dao.fetchNewStuff().Cast<StuffDto>().Single();
+            int id = added.ID;
+            Assert.Equal(255, id);
+            Assert.Equal(1800, added.RO);
+            Assert.True(added.IsNew);
+
+            dao.updateStuff(id, "my block", 1200f, 0.5f, 254, 0f, false, 150f, 100f, 300f, false);
+            Assert.Equal(0, dao.fetchStuff("my brick"));
+            Assert.Equal(0.5f, dao.getStuff(id.ToString()).Landa);
+
+            int pid = NewProject("p");
+            dao.Septums(pid.ToString(), "wall", "0", "0", "10", "", "", "False", "0", "False", "", "", "0", "False", 1, 0, 0);
+            int wall = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single().ID;
+            dao.Septums(pid.ToString(), "my block", "0", "0", "0", id.ToString(), "100", "False", wall.ToString(), "False", "", "", "0", "False", 1, 0, 0);
+            dao.deleteAllWalls(pid);
+            dao.transferTempToMainSeptums(wall, pid, "Septums", "MainSeptums");
+            Assert.NotEqual(0, dao.checkToDeleteStuff(id));
+
+            dao.deleteAllWalls(pid);
+            Assert.Equal(0, dao.checkToDeleteStuff(id));
+            dao.delStuff(id);
+            Assert.Empty(dao.fetchNewStuff());
+        }
+
+        [Fact]
+        public void MaterialTreeHangsEveryMaterialUnderItsCategory()
+        {
+            TreeNode root = new TreeNode("مصالح");
+            dao.buildStuffTree(root, 0);
+            Assert.Contains(root.Nodes.Cast<TreeNode>(), n => ((StuffDto)n.Tag).ID == 254);
+            Assert.NotEmpty(GlobalVar.stuffarr);
+            foreach (StuffDto s in GlobalVar.stuffarr)
+                Assert.Contains("/", s.Dec);
+            TreeNode material = root.Nodes[0].Nodes[0];
+            Assert.Equal(((StuffDto)root.Nodes[0].Tag).ID, ((StuffDto)material.Tag).ParentId);
+        }
+
+        [Fact]
+        public void ProjectIsInsertedLoadedListedAndDeleted()
+        {
+            int pid = NewProject("villa 1");
+            projectDto p = dao.loadProject(pid);
+            Assert.Equal("villa 1", p.Name);
+            Assert.Equal(1, p.City_ID);
+            Assert.Equal("owner", p.OwnerName);
+            Assert.Contains(dao.loadAllProjects().Cast<projectDto>(), x => x.ID == pid);
+
+            dao.insertProject("villa 2", "12", "34", "2", "owner", "address", "arch", "5", "super", "6");
+            Assert.Equal("villa 2", dao.loadProject(pid).Name);
+            Assert.Equal(2, dao.loadProject(pid).City_ID);
+            Assert.True(dao.checkProjectExist("villa 2", 0));
+
+            dao.deleteProject(pid);
+            Assert.Empty(dao.loadAllProjects());
+        }
+
+        [Fact]
+        public void ElementKeepsItsTwoLayersInOrder()
+        {
+            int pid = NewProject("p");
+            int wall = WallWithTwoLayers(pid, "north wall");
+            elementGroupNodeDto w = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single();
+            Assert.Equal(10f, w.Area);
+            ArrayList layers = dao.getlayers(wall, false);
+            Assert.Equal(new[] { "11", "31" }, layers.Cast<elementGroupNodeDto>().Select(l => l.MadeOf));
+            Assert.True(((elementGroupNodeDto)layers[1]).IsIso);
+        }
+
+        [Fact]
+        public void ProjectTravelsThroughTempDbAndBack()
+        {
+            int pid = NewProject("exported");
+            int wall = WallWithTwoLayers(pid, "wall");
+            dao.transferTempToMainSeptums(wall, pid, "Septums", "MainSeptums");
+            dao.TransferToTempDB(pid);
+            dao.transportStuff(pid);
+            dao.transportCity(pid);
+
+            string temp = Path.Combine(Dir, "TempDB", "TempDB.mdb");
+            Assert.Equal(1, dao.makeConnectionAndCheck(temp));
+            projectDto copy = dao.loadAllProjects(temp).Cast<projectDto>().Single();
+            Assert.Equal("exported", copy.Name);
+            Assert.Equal("wall", ((elementGroupNodeDto)dao.loadMainWalls(copy.ID, temp)[0]).Name);
+
+            dao.deleteProject(pid);
+            dao.transferProjects(temp, copy.ID);
+            int back = dao.newProjectID();
+            Assert.Equal("exported", dao.loadProject(back).Name);
+        }
+
+        [Fact]
+        public void MissingFileIsNoProjectFile()
+        {
+            string missing = Path.Combine(Dir, "nothing.mdb");
+            Assert.Equal(0, dao.makeConnectionAndCheck(missing));
+            Assert.False(File.Exists(missing));
+        }
+    }
+}
