@@ -1,0 +1,305 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace caldenia
+{
+    partial class frmwinDoor
+    {
+        private IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            this.tabControl1 = new TabControl();
+            this.tabWin = new TabPage();
+            this.tabDoor = new TabPage();
+            this.gridWin = new DataGridView();
+            this.colWinId = new DataGridViewTextBoxColumn();
+            this.colWinName = new DataGridViewTextBoxColumn();
+            this.colWinThick = new DataGridViewTextBoxColumn();
+            this.colWinU = new DataGridViewTextBoxColumn();
+            this.colWinEdit = new DataGridViewImageColumn();
+            this.colWinDel = new DataGridViewImageColumn();
+            this.gridDoor = new DataGridView();
+            this.colDoorId = new DataGridViewTextBoxColumn();
+            this.colDoorName = new DataGridViewTextBoxColumn();
+            this.colDoorU = new DataGridViewTextBoxColumn();
+            this.colDoorEdit = new DataGridViewImageColumn();
+            this.colDoorDel = new DataGridViewImageColumn();
+            this.txtWinName = new TextBox();
+            this.txtThick = new TextBox();
+            this.cmbGlassType = new ComboBox();
+            this.cmbProfil = new ComboBox();
+            this.cmbAngle = new ComboBox();
+            this.txtWinU = new TextBox();
+            this.btnNewWin = new Button();
+            this.btnSaveWin = new Button();
+            this.txtDoorDesc = new TextBox();
+            this.cmbDoorTyp = new ComboBox();
+            this.txtMaterial = new TextBox();
+            this.cmbDoorGlass = new ComboBox();
+            this.cmbAround = new ComboBox();
+            this.txtDoorU = new TextBox();
+            this.btnNewDoor = new Button();
+            this.btnSaveDoor = new Button();
+            this.btnExit = new Button();
+            this.tabControl1.SuspendLayout();
+            this.tabWin.SuspendLayout();
+            this.tabDoor.SuspendLayout();
+            ((ISupportInitialize)(this.gridWin)).BeginInit();
+            ((ISupportInitialize)(this.gridDoor)).BeginInit();
+            this.SuspendLayout();
+            // static captions of the input rows
+            string[] wl = { "نام:", "ضخامت لایه هوا (mm):", "نوع شیشه:", "جنس قاب:", "وضعیت:", "U (W/m2.K):" };
+            string[] dl = { "نام:", "نوع در:", "جنس:", "شیشه:", "قاب:", "U (W/m2.K):" };
+            for (int i = 0; i < 6; i++)
+            {
+                this.tabWin.Controls.Add(new Label { Text = wl[i], Location = new Point(465, 169 + 30 * i), Size = new Size(140, 20) });
+                this.tabDoor.Controls.Add(new Label { Text = dl[i], Location = new Point(465, 169 + 30 * i), Size = new Size(140, 20) });
+            }
+            // tabControl1
+            this.tabControl1.Controls.Add(this.tabWin);
+            this.tabControl1.Controls.Add(this.tabDoor);
+            this.tabControl1.Location = new Point(0, 0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.RightToLeftLayout = true;
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new Size(620, 400);
+            this.tabControl1.TabIndex = 0;
+            // tabWin
+            this.tabWin.Controls.Add(this.gridWin);
+            this.tabWin.Controls.Add(this.txtWinName);
+            this.tabWin.Controls.Add(this.txtThick);
+            this.tabWin.Controls.Add(this.cmbGlassType);
+            this.tabWin.Controls.Add(this.cmbProfil);
+            this.tabWin.Controls.Add(this.cmbAngle);
+            this.tabWin.Controls.Add(this.txtWinU);
+            this.tabWin.Controls.Add(this.btnNewWin);
+            this.tabWin.Controls.Add(this.btnSaveWin);
+            this.tabWin.Name = "tabWin";
+            this.tabWin.Text = "پنجره";
+            this.tabWin.BackColor = Color.White;
+            // gridWin
+            this.gridWin.AllowUserToAddRows = false;
+            this.gridWin.AllowUserToDeleteRows = false;
+            this.gridWin.ReadOnly = true;
+            this.gridWin.RowHeadersWidth = 5;
+            this.gridWin.BackgroundColor = SystemColors.ActiveBorder;
+            this.gridWin.Columns.AddRange(new DataGridViewColumn[] { this.colWinId, this.colWinName, this.colWinThick, this.colWinU, this.colWinEdit, this.colWinDel });
+            this.gridWin.Location = new Point(6, 6);
+            this.gridWin.Name = "gridWin";
+            this.gridWin.Size = new Size(600, 150);
+            this.gridWin.TabIndex = 0;
+            this.gridWin.CellContentClick += new DataGridViewCellEventHandler(this.gridWin_CellContentClick);
+            this.colWinId.HeaderText = "ID";
+            this.colWinId.Visible = false;
+            this.colWinName.HeaderText = "نام";
+            this.colWinName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.colWinThick.HeaderText = "ضخامت لایه هوا";
+            this.colWinThick.Width = 120;
+            this.colWinU.HeaderText = "U";
+            this.colWinU.Width = 70;
+            this.colWinEdit.HeaderText = "ویرایش";
+            this.colWinEdit.Image = global::m19.Resource1.edit1;
+            this.colWinEdit.Width = 60;
+            this.colWinDel.HeaderText = "حذف";
+            this.colWinDel.Image = global::m19.Resource1.del2;
+            this.colWinDel.Width = 60;
+            // window inputs: labels on the right, boxes beside them
+            this.txtWinName.Name = "txtWinName";
+            this.txtWinName.Location = new Point(260, 166);
+            this.txtWinName.Size = new Size(200, 23);
+            this.txtWinName.TabIndex = 1;
+            this.txtThick.Name = "txtThick";
+            this.txtThick.Location = new Point(260, 196);
+            this.txtThick.Size = new Size(200, 23);
+            this.txtThick.TabIndex = 2;
+            this.cmbGlassType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbGlassType.Items.AddRange(new object[] { "ساده", "دوجداره" });
+            this.cmbGlassType.Name = "cmbGlassType";
+            this.cmbGlassType.Location = new Point(260, 226);
+            this.cmbGlassType.Size = new Size(200, 24);
+            this.cmbGlassType.TabIndex = 3;
+            this.cmbProfil.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbProfil.Items.AddRange(new object[] { "فلزی", "چوبی یا پی وی سی" });
+            this.cmbProfil.Name = "cmbProfil";
+            this.cmbProfil.Location = new Point(260, 256);
+            this.cmbProfil.Size = new Size(200, 24);
+            this.cmbProfil.TabIndex = 4;
+            this.cmbAngle.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbAngle.Items.AddRange(new object[] { "عمودی", "افقی" });
+            this.cmbAngle.Name = "cmbAngle";
+            this.cmbAngle.Location = new Point(260, 286);
+            this.cmbAngle.Size = new Size(200, 24);
+            this.cmbAngle.TabIndex = 5;
+            this.txtWinU.Name = "txtWinU";
+            this.txtWinU.Location = new Point(260, 316);
+            this.txtWinU.Size = new Size(200, 23);
+            this.txtWinU.TabIndex = 6;
+            this.btnSaveWin.Name = "btnSaveWin";
+            this.btnSaveWin.Location = new Point(260, 348);
+            this.btnSaveWin.Size = new Size(90, 27);
+            this.btnSaveWin.TabIndex = 7;
+            this.btnSaveWin.Text = "ثبت";
+            this.btnSaveWin.Click += new System.EventHandler(this.btnSaveWin_Click);
+            this.btnNewWin.Name = "btnNewWin";
+            this.btnNewWin.Location = new Point(370, 348);
+            this.btnNewWin.Size = new Size(90, 27);
+            this.btnNewWin.TabIndex = 8;
+            this.btnNewWin.Text = "جدید";
+            this.btnNewWin.Click += new System.EventHandler(this.btnNewWin_Click);
+            // tabDoor
+            this.tabDoor.Controls.Add(this.gridDoor);
+            this.tabDoor.Controls.Add(this.txtDoorDesc);
+            this.tabDoor.Controls.Add(this.cmbDoorTyp);
+            this.tabDoor.Controls.Add(this.txtMaterial);
+            this.tabDoor.Controls.Add(this.cmbDoorGlass);
+            this.tabDoor.Controls.Add(this.cmbAround);
+            this.tabDoor.Controls.Add(this.txtDoorU);
+            this.tabDoor.Controls.Add(this.btnNewDoor);
+            this.tabDoor.Controls.Add(this.btnSaveDoor);
+            this.tabDoor.Name = "tabDoor";
+            this.tabDoor.Text = "در";
+            this.tabDoor.BackColor = Color.White;
+            // gridDoor
+            this.gridDoor.AllowUserToAddRows = false;
+            this.gridDoor.AllowUserToDeleteRows = false;
+            this.gridDoor.ReadOnly = true;
+            this.gridDoor.RowHeadersWidth = 5;
+            this.gridDoor.BackgroundColor = SystemColors.ActiveBorder;
+            this.gridDoor.Columns.AddRange(new DataGridViewColumn[] { this.colDoorId, this.colDoorName, this.colDoorU, this.colDoorEdit, this.colDoorDel });
+            this.gridDoor.Location = new Point(6, 6);
+            this.gridDoor.Name = "gridDoor";
+            this.gridDoor.Size = new Size(600, 150);
+            this.gridDoor.TabIndex = 0;
+            this.gridDoor.CellContentClick += new DataGridViewCellEventHandler(this.gridDoor_CellContentClick);
+            this.colDoorId.HeaderText = "ID";
+            this.colDoorId.Visible = false;
+            this.colDoorName.HeaderText = "نام";
+            this.colDoorName.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.colDoorU.HeaderText = "U";
+            this.colDoorU.Width = 70;
+            this.colDoorEdit.HeaderText = "ویرایش";
+            this.colDoorEdit.Image = global::m19.Resource1.edit1;
+            this.colDoorEdit.Width = 60;
+            this.colDoorDel.HeaderText = "حذف";
+            this.colDoorDel.Image = global::m19.Resource1.del2;
+            this.colDoorDel.Width = 60;
+            // door inputs
+            this.txtDoorDesc.Name = "txtDoorDesc";
+            this.txtDoorDesc.Location = new Point(260, 166);
+            this.txtDoorDesc.Size = new Size(200, 23);
+            this.txtDoorDesc.TabIndex = 1;
+            this.cmbDoorTyp.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbDoorTyp.Items.AddRange(new object[] { "در ورودی", "در تاسیسات", "در مجاور فضای کنترل نشده" });
+            this.cmbDoorTyp.Name = "cmbDoorTyp";
+            this.cmbDoorTyp.Location = new Point(260, 196);
+            this.cmbDoorTyp.Size = new Size(200, 24);
+            this.cmbDoorTyp.TabIndex = 2;
+            this.txtMaterial.Name = "txtMaterial";
+            this.txtMaterial.Location = new Point(260, 226);
+            this.txtMaterial.Size = new Size(200, 23);
+            this.txtMaterial.TabIndex = 3;
+            this.cmbDoorGlass.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbDoorGlass.Items.AddRange(new object[] { "بدون شیشه", "ساده", "دوجداره" });
+            this.cmbDoorGlass.Name = "cmbDoorGlass";
+            this.cmbDoorGlass.Location = new Point(260, 256);
+            this.cmbDoorGlass.Size = new Size(200, 24);
+            this.cmbDoorGlass.TabIndex = 4;
+            this.cmbAround.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbAround.Items.AddRange(new object[] { "فلزی", "چوبی یا پی وی سی" });
+            this.cmbAround.Name = "cmbAround";
+            this.cmbAround.Location = new Point(260, 286);
+            this.cmbAround.Size = new Size(200, 24);
+            this.cmbAround.TabIndex = 5;
+            this.txtDoorU.Name = "txtDoorU";
+            this.txtDoorU.Location = new Point(260, 316);
+            this.txtDoorU.Size = new Size(200, 23);
+            this.txtDoorU.TabIndex = 6;
+            this.btnSaveDoor.Name = "btnSaveDoor";
+            this.btnSaveDoor.Location = new Point(260, 348);
+            this.btnSaveDoor.Size = new Size(90, 27);
+            this.btnSaveDoor.TabIndex = 7;
+            this.btnSaveDoor.Text = "ثبت";
+            this.btnSaveDoor.Click += new System.EventHandler(this.btnSaveDoor_Click);
+            this.btnNewDoor.Name = "btnNewDoor";
+            this.btnNewDoor.Location = new Point(370, 348);
+            this.btnNewDoor.Size = new Size(90, 27);
+            this.btnNewDoor.TabIndex = 8;
+            this.btnNewDoor.Text = "جدید";
+            this.btnNewDoor.Click += new System.EventHandler(this.btnNewDoor_Click);
+            // btnExit
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Location = new Point(10, 406);
+            this.btnExit.Size = new Size(90, 27);
+            this.btnExit.TabIndex = 1;
+            this.btnExit.Text = "خروج";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // frmwinDoor
+            this.AutoScaleDimensions = new SizeF(7F, 16F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.White;
+            this.ClientSize = new Size(620, 440);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.btnExit);
+            this.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.Name = "frmwinDoor";
+            this.RightToLeft = RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "تعریف انواع در و پنجره";
+            this.Load += new System.EventHandler(this.frmwinDoor_Load);
+            this.tabControl1.ResumeLayout(false);
+            this.tabWin.ResumeLayout(false);
+            this.tabWin.PerformLayout();
+            this.tabDoor.ResumeLayout(false);
+            this.tabDoor.PerformLayout();
+            ((ISupportInitialize)(this.gridWin)).EndInit();
+            ((ISupportInitialize)(this.gridDoor)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private TabControl tabControl1;
+        private TabPage tabWin;
+        private TabPage tabDoor;
+        private DataGridView gridWin;
+        private DataGridViewTextBoxColumn colWinId;
+        private DataGridViewTextBoxColumn colWinName;
+        private DataGridViewTextBoxColumn colWinThick;
+        private DataGridViewTextBoxColumn colWinU;
+        private DataGridViewImageColumn colWinEdit;
+        private DataGridViewImageColumn colWinDel;
+        private DataGridView gridDoor;
+        private DataGridViewTextBoxColumn colDoorId;
+        private DataGridViewTextBoxColumn colDoorName;
+        private DataGridViewTextBoxColumn colDoorU;
+        private DataGridViewImageColumn colDoorEdit;
+        private DataGridViewImageColumn colDoorDel;
+        private TextBox txtWinName;
+        private TextBox txtThick;
+        private ComboBox cmbGlassType;
+        private ComboBox cmbProfil;
+        private ComboBox cmbAngle;
+        private TextBox txtWinU;
+        private Button btnNewWin;
+        private Button btnSaveWin;
+        private TextBox txtDoorDesc;
+        private ComboBox cmbDoorTyp;
+        private TextBox txtMaterial;
+        private ComboBox cmbDoorGlass;
+        private ComboBox cmbAround;
+        private TextBox txtDoorU;
+        private Button btnNewDoor;
+        private Button btnSaveDoor;
+        private Button btnExit;
+    }
+}

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using calculation;
+using commonlayer;
+using dataAccessLayer;
+using Xunit;
+
+namespace caldenia.Tests
+{
+    /// <summary>
+    /// inertia, colorForm on the inertia trees, CoeffShow, tajviziCoeffShow and browser.
+    /// </summary>
+    public class InertiaAndResultsTests : DbTest, IDisposable
+    {
+        private readonly List<Form> forms = new List<Form>();
+        private readonly Dao dao = new Dao();
+
+        public void Dispose()
+        {
+            foreach (Form f in forms) f.Dispose();
+        }
+
+        private T Show<T>(T f) where T : Form
+        {
+            forms.Add(f);
+            f.Show();
+            return f;
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        // runs a handler as a click would
+        private static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // a new project opened through MainForm, with the values the usage page sets (group 2, 100 m2)
+        private MainForm OpenProject()
+        {
+            MainForm mf = Show(new MainForm());
+            dao.insertProject("آزمون", "1", "", "1", "", "", "", "", "", "");
+            mf.openProject(dao.newProjectID());
+            GlobalVar.usefullA = 100;
+            GlobalVar.usefullVOl = 300;
+            GlobalVar.groupNumber = 2;
+            GlobalVar.usageField = "مسکونی";
+            mf.energyPage.lblBGroup.Text = "2";
+            return mf;
+        }
+
+        // an inertia wall and its one layer through the form's save handlers
+        private static void AddInertiaWall(inertia f, string name, string area, bool internalWall, int stuffId, string mm)
+        {
+            Click(f, "btnNewWall_Click");
+            Get<TextBox>(f, "txtName").Text = name;
+            Get<TextBox>(f, "txtArea").Text = area;
+            Get<CheckBox>(f, "chkControl").Checked = internalWall;
+            Click(f, "btnSaveWall_Click");
+            f.stuffTree.SelectedNode = Find(f.stuffTree.Nodes[0], n => n.Tag is StuffDto && ((StuffDto)n.Tag).ID == stuffId);
+            Get<TextBox>(f, "txtThick").Text = mm;
+            Click(f, "btnSaveLayer_Click");
+        }
+
+        private static TreeNode Find(TreeNode root, Func<TreeNode, bool> p)
+        {
+            foreach (TreeNode n in root.Nodes)
+            {
+                TreeNode r = p(n) ? n : Find(n, p);
+                if (r != null) return r;
+            }
+            return null;
+        }
+
+        // an envelope element (Septums) with layers given as stuff ID, thickness mm pairs
+        private int AddElement(string name, int g, int t, string area, params int[] layers)
+        {
+            string pid = GlobalVar.projectId.ToString();
+            dao.Septums(pid, name, g.ToString(), t.ToString(), area, "", "", "False", "0", "False", "", "", "0", "False",
+                dao.loadJedars(GlobalVar.projectId).Count + 1, 0, 0);
+            int id = dao.loadJedars(GlobalVar.projectId).Cast<elementGroupNodeDto>().Single(n => n.Name == name).ID;
+            for (int i = 0; i < layers.Length; i += 2)
+            {
+                StuffDto s = dao.getStuff(layers[i].ToString());
+                dao.Septums(pid, s.Dec, g.ToString(), t.ToString(), "0", s.ID.ToString(), layers[i + 1].ToString(), "False",
+                    id.ToString(), s.IsIso.ToString(), "", "", "0", "False", i / 2 + 1, 0, 0);
+            }
+            return id;
+        }
+
+        [Fact]
+        public void InertiaWallsGiveTheClassAndCalculatePutsItOnTheEnergyPage()
+        {
+            MainForm mf = OpenProject();
+            inertia f = Show(new inertia { Owner = mf });
+            // 200 mm concrete, outside: 150 kg/m2 x 100; internal 100 mm brick: 170 kg/m2 x 50 -> 235 kg/m2
+            AddInertiaWall(f, "دیوار بیرونی", "100", false, 21, "200");
+            AddInertiaWall(f, "دیوار داخلی", "50", true, 11, "100");
+            Assert.Equal(2, f.jedarTree.Nodes[0].Nodes.Count);
+            Assert.All(f.jedarTree.Nodes[0].Nodes.Cast<TreeNode>(), n => Assert.Equal(1, n.Nodes.Count));
+
+            Click(f, "btnCalc_Click");
+            string cls = new Calculation().thermalInertia(GlobalVar.projectId, GlobalVar.usefullA, true);
+            Assert.Equal("متوسط", cls);
+            Assert.Equal(cls, Get<Label>(f, "lblResult").Text);
+            Assert.Equal(cls, mf.energyPage.chkInersi.Text);
+            Assert.Equal(cls, GlobalVar.selectedPrj.InertiaGroup);
+        }
+
+        [Fact]
+        public void EditingAWallAndALayerChangesTheClass()
+        {
+            MainForm mf = OpenProject();
+            inertia f = Show(new inertia { Owner = mf });
+            AddInertiaWall(f, "دیوار", "100", false, 21, "200");
+            // edit the wall: 300 m2 -> 45000 kg / 100 m2 = "زیاد"
+            f.jedarTree.SelectedNode = f.jedarTree.Nodes[0].Nodes[0];
+            Get<TextBox>(f, "txtArea").Text = "300";
+            Click(f, "btnSaveWall_Click");
+            Click(f, "btnCalc_Click");
+            Assert.Equal("زیاد", mf.energyPage.chkInersi.Text);
+            // edit the layer: 50 mm concrete -> 60 kg/m2 x 300 / 100 = 180 -> "متوسط"
+            f.jedarTree.SelectedNode = f.jedarTree.Nodes[0].Nodes[0].Nodes[0];
+            Get<TextBox>(f, "txtThick").Text = "50";
+            Click(f, "btnSaveLayer_Click");
+            Click(f, "btnCalc_Click");
+            Assert.Equal("متوسط", mf.energyPage.chkInersi.Text);
+            Assert.Single(dao.loadJedarsInertia(GlobalVar.projectId));
+            int wid = ((elementGroupNodeDto)f.jedarTree.Nodes[0].Nodes[0].Tag).ID;
+            Assert.Equal("50", ((elementGroupNodeDto)dao.getlayers(wid, true)[0]).Thickness);
+        }
+
+        [Fact]
+        public void ColourChosenInColorFormIsOnTheTreeStoredAndBackAfterReopening()
+        {
+            inertia f = Show(new inertia());
+            Color back = Color.FromArgb(255, 200, 220, 240), line = Color.FromArgb(255, 10, 120, 30), text = Color.FromArgb(255, 90, 0, 60);
+            foreach (bool jedar in new[] { true, false })
+            {
+                GlobalVar.jedarColor = jedar;
+                colorForm c = new colorForm { Owner = f };
+                c.txtBackColor.BackColor = back;
+                c.txtLineColor.BackColor = line;
+                c.txtTextColor.BackColor = text;
+                Click(c, "exitBtn_Click");
+                TreeView t = jedar ? f.jedarTree : f.stuffTree;
+                Assert.Equal(new[] { back.ToArgb(), line.ToArgb(), text.ToArgb() }, new[] { t.BackColor.ToArgb(), t.LineColor.ToArgb(), t.ForeColor.ToArgb() });
+                string key = jedar ? "InertiaJedar" : "InertiaStuff";
+                Assert.Equal(back.ToArgb().ToString(), dao.loadOptions(key + "Back").Val);
+                Assert.Equal(text.ToArgb().ToString(), dao.loadOptions(key + "Text").Val);
+            }
+            f.Close();
+            inertia g = Show(new inertia());
+            foreach (TreeView t in new[] { g.jedarTree, g.stuffTree })
+                Assert.Equal(new[] { back.ToArgb(), line.ToArgb(), text.ToArgb() }, new[] { t.BackColor.ToArgb(), t.LineColor.ToArgb(), t.ForeColor.ToArgb() });
+        }
+
+        [Fact]
+        public void CoeffShowShowsTheTotalsAndPassesOnlyWhenDesignIsWithinReference()
+        {
+            OpenProject();
+            int wall = AddElement("دیوار", 0, 0, "100", 21, 200);
+            CoeffShow f = Show(new CoeffShow());
+            totalCalc c = new Calculation().TotalCalculations(false);
+            float reference = c.UASourceTotalWall + c.UASourceTotalCeil + c.UASourceTotalFloorAir + c.UASourceTotalFloorG
+                + c.UASourceTotalWindow + c.UASourceTotalDoor + c.UASourceTotalNotControl;
+            Assert.Equal(Math.Round(reference, 2).ToString(), Get<Label>(f, "lblRefTotal").Text);
+            Assert.Equal(Math.Round(c.UADesignTotalWall, 2).ToString(), Get<Label>(f, "lblDesignTotal").Text);
+            Assert.Equal(Math.Round(c.UADesignTotalWall, 2).ToString(), Get<ListView>(f, "lvTotals").Items[0].SubItems[5].Text);
+            Assert.Equal("مورد تائید نمی باشد", Get<Label>(f, "lblResult").Text);
+
+            // 100 mm polystyrene brings the wall's UA below the reference; reloading refills
+            dao.Septums(GlobalVar.projectId.ToString(), "عایق", "0", "0", "0", "31", "100", "False", wall.ToString(), "True", "", "", "0", "False", 2, 0, 0);
+            f.CoeffShow_Load(null, EventArgs.Empty);
+            c = new Calculation().TotalCalculations(false);
+            Assert.Equal(Math.Round(c.UADesignTotalWall, 2).ToString(), Get<Label>(f, "lblDesignTotal").Text);
+            Assert.Equal("مورد تائید می باشد", Get<Label>(f, "lblResult").Text);
+            Assert.Single(Get<ListView>(f, "lvElements").Items.Cast<ListViewItem>());
+            Assert.Equal(7, Get<ListView>(f, "lvTotals").Items.Count);
+
+            GlobalVar.formPointer = f;
+            f.Close();
+            Assert.Null(GlobalVar.formPointer);
+        }
+
+        [Fact]
+        public void TajviziMarksElementsBelowTheirMinimumRAndListsThem()
+        {
+            OpenProject();
+            int wall = AddElement("دیوار", 0, 0, "100", 21, 200);          // R 0.28 < 1.5
+            int roof = AddElement("بام", 1, 0, "100", 21, 200, 31, 150);   // R 4.03 > 2.2
+            int floor = AddElement("کف", 2, 2, "40", 21, 100);             // on ground: two rows, R 0.23 < 1.2
+            tajviziCoeffShow f = Show(new tajviziCoeffShow());
+            f.tajviziCoeffShow_Load(null, EventArgs.Empty);
+            ListViewItem[] rows = Get<ListView>(f, "lvElements").Items.Cast<ListViewItem>().ToArray();
+            Assert.Equal(new[] { "دیوار", "بام", "کف", "کف" }, rows.Select(r => r.Text));
+            Assert.Equal(new[] { "عایق پیرامونی", "عایق زیر تمام سطح" }, rows.Skip(2).Select(r => r.SubItems[1].Text));
+            Assert.Equal(new[] { true, false, true, true }, rows.Select(r => r.ForeColor == Color.Red));
+            Assert.Equal(new[] { floor, wall }, GlobalVar.tajviziarr.Keys.Cast<int>().OrderByDescending(k => k));
+            Assert.True(dao.findTajviziError(wall) && !dao.findTajviziError(roof));
+            Assert.Equal("مورد تائید نمی باشد", Get<Label>(f, "lblResult").Text);
+
+            GlobalVar.formPointer = f;
+            f.Close();
+            Assert.Null(GlobalVar.formPointer);
+        }
+
+        [Fact]
+        public void BrowserWritesItsTextToReportHtm()
+        {
+            string html = "<html dir=rtl><body>گزارش آزمون</body></html>";
+            Show(new browser { text = html });
+            Assert.Equal(html, File.ReadAllText(Path.Combine(Dir, "report.htm"), Encoding.UTF8));
+        }
+    }
+}
