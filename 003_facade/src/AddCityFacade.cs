@@ -48,7 +48,7 @@ namespace facade
         public void updateCity(int id, String name, int tempR, Boolean big, Boolean sarma, Boolean garma, Boolean wet)
         {
             Dao dao = new Dao();
-            dao.updateCity(id, name, tempR, big, sarma, garma, wet);
+            dao.updateCity(id, name, tempR, big, garma, sarma, wet);
         }
 
         /// <summary>

@@ -1,0 +1,235 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using commonlayer;
+using dataAccessLayer;
+
+namespace caldenia
+{
+    public partial class MainForm : Form
+    {
+        public start startPage;
+        public totalInfo totalInfoPage;
+        public usageGroup usageGroupPage;
+        public energyType energyPage;
+        public sunIndex sunIndexPage;
+        public jedarDefine jedarPage;
+        public finish finishPage;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            startPage = new start();
+            totalInfoPage = new totalInfo();
+            usageGroupPage = new usageGroup();
+            energyPage = new energyType();
+            sunIndexPage = new sunIndex();
+            jedarPage = new jedarDefine();
+            finishPage = new finish();
+            // panel2.Controls index = page number; colorForm and addStuff take [5] as jedarDefine
+            foreach (Control p in new Control[] { startPage, totalInfoPage, usageGroupPage, energyPage, sunIndexPage, jedarPage, finishPage })
+            {
+                p.Dock = DockStyle.Fill;
+                p.Visible = p == startPage;
+                panel2.Controls.Add(p);
+            }
+            energyPage.isoWayCombo.SelectedIndexChanged += new EventHandler(this.isoWayCombo_SelectedIndexChanged);
+            showPage(0);
+        }
+
+        /// <summary>
+        /// Shows page i only; pages 2-6 need an open project, 3-6 also a building group.
+        /// </summary>
+        public void showPage(int i)
+        {
+            if (i < 0 || i > 6 || i >= 2 && GlobalVar.projectId == 0 || i >= 3 && (GlobalVar.groupNumber < 1 || GlobalVar.groupNumber > 4))
+                i = GlobalVar.pageNum;
+            for (int k = 0; k < panel2.Controls.Count; k++)
+                panel2.Controls[k].Visible = k == i;
+            GlobalVar.pageNum = i;
+            lstSteps.SelectedIndex = i;
+        }
+
+        public void openProject(int id)
+        {
+            releaseProject();
+            Dao dao = new Dao();
+            projectDto p = dao.loadProject(id);
+            GlobalVar.projectId = id;
+            GlobalVar.selectedPrj = p;
+            GlobalVar.projectName = p.Name;
+            GlobalVar.cityId = p.City_ID.ToString();
+            GlobalVar.usefullA = toFloat(p.UsefullA);
+            GlobalVar.usefullVOl = toFloat(p.UsefulV);
+            GlobalVar.sunInd = p.SunIndex;
+            GlobalVar.groupNumber = p.GrNum;
+            GlobalVar.usageGroup = p.UsageGID == "" ? 0 : Convert.ToInt32(p.UsageGID);
+            GlobalVar.usageField = p.UsageText;
+            GlobalVar.isoWay = p.IsoWay;
+            GlobalVar.isElecterical = p.EnConsType != "غیر برقی";
+            GlobalVar.isVilla = p.BuildingType != "غیر ویلایی";
+            GlobalVar.isContinuous = p.Stability != "منقطع";
+            GlobalVar.haveVentilation = p.HasVentilation;
+            GlobalVar.hasDecrease88 = p.HasDec88;
+            GlobalVar.hasTakJedar = p.HasTakJedar;
+            GlobalVar.hasDec7 = p.Dec7;
+            GlobalVar.inertiaGrp = p.InertiaGroup;
+            GlobalVar.haveSunEnergy = p.HasSolarEnergy;
+            // Septums is the working copy of the saved elements in MainSeptums
+            dao.deleteTempSeptums(id);
+            foreach (elementGroupNodeDto w in dao.loadMainWalls(id))
+                dao.transferTempToMainSeptums(w.ID, id, "MainSeptums", "Septums");
+            fillEnergy(p);
+            totalInfoPage.loadProject();
+            usageGroupPage.loadProject();
+            sunIndexPage.loadProject();
+            jedarPage.reloadAll();
+        }
+
+        private static float toFloat(string s)
+        {
+            return s == "" ? 0 : float.Parse(s, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Puts the project's energy settings into energyType's controls; each combo goes through -1
+        /// so its handler runs, and the handlers write back into selectedPrj.
+        /// </summary>
+        internal void fillEnergy(projectDto p)
+        {
+            string inertia = p.InertiaGroup, enCons = p.EnConsType, bType = p.BuildingType, stability = p.Stability;
+            bool dec7 = p.Dec7, vent = p.HasVentilation;
+            energyType e = energyPage;
+            e.lblBGroup.Text = p.GrNum.ToString();
+            e.chkInersi.SelectedIndex = -1;
+            e.chkInersi.SelectedIndex = Math.Max(0, e.chkInersi.Items.IndexOf(inertia));
+            e.chk7.Checked = dec7;
+            e.ComboEnConType.SelectedIndex = -1;
+            e.ComboEnConType.SelectedIndex = enCons == "غیر برقی" ? 1 : 0;
+            e.comboBuildingType.SelectedIndex = -1;
+            e.comboBuildingType.SelectedIndex = bType == "غیر ویلایی" ? 1 : 0;
+            if (e.comboEn.Enabled && stability == "منقطع" && e.comboEn.Items.Contains(stability))
+                e.comboEn.SelectedItem = stability;
+            if (e.isoWayCombo.SelectedIndex < 0 && e.isoWayCombo.Items.Count > 0)
+                e.isoWayCombo.SelectedIndex = 0;
+            e.ventilationChk.Checked = vent;
+        }
+
+        public void newProject()
+        {
+            closeProject();
+            totalInfoPage.clear();
+            showPage(1);
+        }
+
+        public void closeProject()
+        {
+            releaseProject();
+            GlobalVar.projectId = 0;
+            GlobalVar.selectedPrj = null;
+            GlobalVar.groupNumber = 0;
+            showPage(0);
+        }
+
+        private void releaseProject()
+        {
+            Form f = GlobalVar.formPointer as Form;
+            if (f != null)
+                f.Close();
+            GlobalVar.formPointer = null;
+            GlobalVar.tajviziarr.Clear();
+        }
+
+        /// <summary>
+        /// Saves every page and copies the working elements back to MainSeptums; false when a page refused.
+        /// </summary>
+        public bool saveProject()
+        {
+            int id = GlobalVar.projectId;
+            if (id == 0 || !totalInfoPage.save() || !usageGroupPage.save())
+                return false;
+            energyType e = energyPage;
+            Dao dao = new Dao();
+            dao.insertBEnergyCons(GlobalVar.groupNumber.ToString(), e.ComboEnConType.Text, e.comboBuildingType.Text,
+                e.comboEn.SelectedIndex < 0 ? null : e.comboEn.Text, e.isoWayCombo.Text, e.ventilationChk.Checked,
+                e.dec88.Checked, e.takJedar.Checked, e.chk7.Checked, e.chkInersi.Text, id.ToString());
+            sunIndexPage.save();
+            dao.deleteAllWalls(id);
+            foreach (elementGroupNodeDto w in dao.loadJedars(id))
+                dao.transferTempToMainSeptums(w.ID, id, "Septums", "MainSeptums");
+            return true;
+        }
+
+        private void isoWayCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            jedarPage.makeRealTime();
+        }
+
+        private void lstSteps_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lstSteps.SelectedIndex >= 0 && lstSteps.SelectedIndex != GlobalVar.pageNum)
+                showPage(lstSteps.SelectedIndex);
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            showPage(GlobalVar.pageNum - 1);
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            int n = GlobalVar.pageNum;
+            if (n == 1 && !totalInfoPage.save() || n == 2 && !usageGroupPage.save() || n == 4 && !sunIndexPage.save())
+                return;
+            showPage(n + 1);
+        }
+
+        private void mnuSave_Click(object sender, EventArgs e)
+        {
+            if (saveProject())
+                MessageBox.Show("پروژه ذخیره شد.", "مبنا19");
+        }
+
+        private void mnuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void mnuStuff_Click(object sender, EventArgs e)
+        {
+            new addStuff { Owner = this }.ShowDialog();
+        }
+
+        private void mnuWinDoor_Click(object sender, EventArgs e)
+        {
+            new frmwinDoor { Owner = this }.ShowDialog();
+        }
+
+        private void mnuCities_Click(object sender, EventArgs e)
+        {
+            new addCity { Owner = this }.ShowDialog();
+            totalInfoPage.loadCities();
+        }
+
+        private void mnuJedarColor_Click(object sender, EventArgs e)
+        {
+            showColors(true, jedarPage.jedarTree);
+        }
+
+        private void mnuStuffColor_Click(object sender, EventArgs e)
+        {
+            showColors(false, jedarPage.stuffTree);
+        }
+
+        // colorForm colours jedarTree or stuffTree by GlobalVar.jedarColor
+        private void showColors(bool jedar, TreeView tree)
+        {
+            GlobalVar.jedarColor = jedar;
+            colorForm f = new colorForm { Owner = this };
+            f.txtBackColor.BackColor = tree.BackColor;
+            f.txtLineColor.BackColor = tree.LineColor;
+            f.txtTextColor.BackColor = tree.ForeColor;
+            f.ShowDialog();
+        }
+    }
+}
