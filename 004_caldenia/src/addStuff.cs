@@ -249,6 +249,7 @@ namespace caldenia
                 {
                     Dao dao = new Dao();
                     ((inertia)Owner).stuffTree.Nodes[0].Nodes.Clear();
+                    GlobalVar.stuffarr.Clear();
                     dao.buildStuffTree(((inertia)Owner).stuffTree.Nodes[0], 0);
                     ((inertia)Owner).stuffTree.Nodes[0].Expand();
 
@@ -261,6 +262,7 @@ namespace caldenia
                     if (((MainForm)Owner).panel2.Controls.Count > 5 && ((MainForm)Owner).panel2.Controls[5] != null)
                     {
                         ((jedarDefine)((MainForm)Owner).panel2.Controls[5]).stuffTree.Nodes[0].Nodes.Clear();
+                        GlobalVar.stuffarr.Clear();
                         dao.buildStuffTree(((jedarDefine)((MainForm)Owner).panel2.Controls[5]).stuffTree.Nodes[0], 0);
                         ((jedarDefine)((MainForm)Owner).panel2.Controls[5]).stuffTree.Nodes[0].Expand();
                     }

@@ -215,7 +215,7 @@ namespace caldenia
 				}
 				// img is only built for groups 0 to 2; in other cases it remains null or holds an
 				// earlier drawing, and w and h are not used when saving.
-				img.Save(Application.StartupPath+"\\form1Pics\\picToPrint"+((elementGroupNodeDto)cmbJedar.SelectedItem).ID+".wmf");
+				img.Save(System.IO.Path.Combine(Application.StartupPath, "form1Pics", "picToPrint" + ((elementGroupNodeDto)cmbJedar.SelectedItem).ID + ".wmf"));
 			}
 
 		}
@@ -245,7 +245,7 @@ namespace caldenia
 					w =pnlViewLayers.Width;
 					h = alayerX+50;
 				}
-				img.Save(Application.StartupPath+"\\form1Pics\\picToPrint"+((elementGroupNodeDto)cmbJedar.SelectedItem).ID+".wmf");
+				img.Save(System.IO.Path.Combine(Application.StartupPath, "form1Pics", "picToPrint" + ((elementGroupNodeDto)cmbJedar.SelectedItem).ID + ".wmf"));
 
 				Business business=new Business();
 				jedarDefineFacade jedarfacade = new jedarDefineFacade();
@@ -712,7 +712,7 @@ namespace caldenia
 			if(num == 0)
 				num = 1919;
 
-			Image img = Image.FromFile(Application.StartupPath+"\\walPic\\_"+num+".wmf");
+			Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "walPic", "_" + num + ".wmf"));
 
 			return img;
 		}

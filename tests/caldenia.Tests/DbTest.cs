@@ -22,6 +22,7 @@ namespace caldenia.Tests
             GlobalVar.projectId = 0;
             GlobalVar.selectedPrj = null;
             GlobalVar.formPointer = null;
+            GlobalVar.isoWay = null;
             GlobalVar.tajviziarr.Clear();
             GlobalVar.stuffarr.Clear();
         }
