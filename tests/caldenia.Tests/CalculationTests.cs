@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using calculation;
 using commonlayer;
-using dataAccessLayer;
 using Xunit;
 
 namespace caldenia.Tests
@@ -10,20 +9,18 @@ namespace caldenia.Tests
     /// <summary>calculation.Calculation on elements stored through the Dao, against figures worked by hand.</summary>
     public class CalculationTests : DbTest
     {
-        private readonly Dao dao = new Dao();
         private readonly Calculation calc = new Calculation();
 
         /// <summary>
         /// Wall of 10 m2, inside to outside: gypsum plaster 20 mm (1300 kg/m3, 0.57), expanded
         /// polystyrene 50 mm (20, 0.04), pressed brick 200 mm (1700, 0.7).
         /// </summary>
-        private int Wall(int pid)
+        private int Wall()
         {
-            dao.Septums(pid.ToString(), "wall", "0", "0", "10", "", "", "False", "0", "False", "", "", "0", "False", 1, 0, 0);
-            int wall = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single(w => w.Name == "wall").ID;
-            dao.Septums(pid.ToString(), "plaster", "0", "0", "0", "41", "20", "False", wall.ToString(), "False", "", "", "0", "False", 1, 0, 0);
-            dao.Septums(pid.ToString(), "eps", "0", "0", "0", "31", "50", "False", wall.ToString(), "True", "", "", "0", "False", 2, 0, 0);
-            dao.Septums(pid.ToString(), "brick", "0", "0", "0", "11", "200", "False", wall.ToString(), "False", "", "", "0", "False", 3, 0, 0);
+            int wall = Element("wall", 0, "10");
+            Element("plaster", 0, "0", "41", "20", wall);
+            Element("eps", 0, "0", "31", "50", wall, 2, true);
+            Element("brick", 0, "0", "11", "200", wall, 3);
             return wall;
         }
 
@@ -32,7 +29,8 @@ namespace caldenia.Tests
         [Fact]
         public void LayeredWallGivesHandComputedFigures()
         {
-            int wall = Wall(DataLayerTests.NewProject("p"));
+            NewProject("p");
+            int wall = Wall();
             Assert.Equal(0.2 / 0.7, calc.getR(200f, "11"), 5);
             Assert.Equal(0.17, calc.getR(50f, "51"), 5);
             Assert.Equal(0, calc.getR(50f, "999"));
@@ -80,8 +78,8 @@ namespace caldenia.Tests
         [Fact]
         public void TotalMassFallsBackFromInertiaWallsToEnvelopeWalls()
         {
-            int pid = DataLayerTests.NewProject("p");
-            Wall(pid);
+            int pid = NewProject("p");
+            Wall();
             // No inertia walls: the envelope wall, 26 kg/m2 x 10 m2 over 100 m2.
             Assert.Equal(2.6f, calc.totalMassOfArea(pid, 100f, false), 3);
             Assert.Equal(0f, calc.totalMassOfArea(pid, 100f, true));
@@ -98,10 +96,10 @@ namespace caldenia.Tests
         [Fact]
         public void TotalsGivePerCategoryAreaUAndUA()
         {
-            int pid = DataLayerTests.NewProject("p");
-            Wall(pid);
-            dao.Septums(pid.ToString(), "window", "3", "0", "2", "پنجره ساده چوبی یا پی وی سی_عمودی", "", "False", "0", "False", "", "", "0", "False", 2, 0, 0);
-            dao.Septums(pid.ToString(), "door", "4", "0", "2", "در ورودی چوبی توپر", "", "False", "0", "False", "", "", "0", "False", 3, 0, 0);
+            NewProject("p");
+            Wall();
+            Element("window", 3, "2", "پنجره ساده چوبی یا پی وی سی_عمودی", radif: 2);
+            Element("door", 4, "2", "در ورودی چوبی توپر", radif: 3);
             GlobalVar.isElecterical = true; GlobalVar.isVilla = true; GlobalVar.groupNumber = 1;
 
             totalCalc t = calc.TotalCalculations(false);

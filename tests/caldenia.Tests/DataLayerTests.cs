@@ -11,26 +11,12 @@ namespace caldenia.Tests
     /// <summary>The data layer through the Jet stand-in, as the screens call it.</summary>
     public class DataLayerTests : DbTest
     {
-        private readonly Dao dao = new Dao();
-
-        /// <summary>Adds a project as the project page does and opens it; returns its ID.</summary>
-        internal static int NewProject(string name)
-        {
-            Dao dao = new Dao();
-            GlobalVar.projectId = 0;
-            dao.insertProject(name, "12", "34", "1", "owner", "address", "arch", "5", "super", "6");
-            GlobalVar.projectId = dao.newProjectID();
-            return GlobalVar.projectId;
-        }
-
         /// <summary>A wall with two layers (brick 200 mm (11), then polystyrene 50 mm (31)); returns the wall's ID.</summary>
-        internal static int WallWithTwoLayers(int pid, string name)
+        private int WallWithTwoLayers(string name)
         {
-            Dao dao = new Dao();
-            dao.Septums(pid.ToString(), name, "0", "0", "10", "", "", "False", "0", "False", "0.13", "0.04", "0", "False", 1, 0, 0);
-            int wall = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single(w => w.Name == name).ID;
-            dao.Septums(pid.ToString(), "brick", "0", "0", "0", "11", "200", "False", wall.ToString(), "False", "", "", "0", "False", 1, 0, 0);
-            dao.Septums(pid.ToString(), "insulation", "0", "0", "0", "31", "50", "False", wall.ToString(), "True", "", "", "0", "False", 2, 0, 0);
+            int wall = Element(name, 0, "10", inAir: "0.13", outAir: "0.04");
+            Element("brick", 0, "0", "11", "200", wall);
+            Element("insulation", 0, "0", "31", "50", wall, 2, true);
             return wall;
         }
 
@@ -61,9 +47,8 @@ namespace caldenia.Tests
             Assert.Equal(0.5f, dao.getStuff(id.ToString()).Landa);
 
             int pid = NewProject("p");
-            dao.Septums(pid.ToString(), "wall", "0", "0", "10", "", "", "False", "0", "False", "", "", "0", "False", 1, 0, 0);
-            int wall = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single().ID;
-            dao.Septums(pid.ToString(), "my block", "0", "0", "0", id.ToString(), "100", "False", wall.ToString(), "False", "", "", "0", "False", 1, 0, 0);
+            int wall = Element("wall", 0, "10");
+            Element("my block", 0, "0", id.ToString(), "100", wall);
             dao.deleteAllWalls(pid);
             dao.transferTempToMainSeptums(wall, pid, "Septums", "MainSeptums");
             Assert.NotEqual(0, dao.checkToDeleteStuff(id));
@@ -110,7 +95,7 @@ namespace caldenia.Tests
         public void ElementKeepsItsTwoLayersInOrder()
         {
             int pid = NewProject("p");
-            int wall = WallWithTwoLayers(pid, "north wall");
+            int wall = WallWithTwoLayers("north wall");
             elementGroupNodeDto w = dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single();
             Assert.Equal(10f, w.Area);
             ArrayList layers = dao.getlayers(wall, false);
@@ -122,7 +107,7 @@ namespace caldenia.Tests
         public void ProjectTravelsThroughTempDbAndBack()
         {
             int pid = NewProject("exported");
-            int wall = WallWithTwoLayers(pid, "wall");
+            int wall = WallWithTwoLayers("wall");
             dao.transferTempToMainSeptums(wall, pid, "Septums", "MainSeptums");
             dao.TransferToTempDB(pid);
             dao.transportStuff(pid);

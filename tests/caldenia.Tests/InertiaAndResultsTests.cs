@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using calculation;
 using commonlayer;
-using dataAccessLayer;
 using Xunit;
 
 namespace caldenia.Tests
@@ -16,41 +13,12 @@ namespace caldenia.Tests
     /// <summary>
     /// inertia, colorForm on the inertia trees, CoeffShow, tajviziCoeffShow and browser.
     /// </summary>
-    public class InertiaAndResultsTests : DbTest, IDisposable
+    public class InertiaAndResultsTests : DbTest
     {
-        private readonly List<Form> forms = new List<Form>();
-        private readonly Dao dao = new Dao();
-
-        public void Dispose()
-        {
-            foreach (Form f in forms) f.Dispose();
-        }
-
-        private T Show<T>(T f) where T : Form
-        {
-            forms.Add(f);
-            f.Show();
-            return f;
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        // runs a handler as a click would
-        private static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         // a new project opened through MainForm, with the values the usage page sets (group 2, 100 m2)
-        private MainForm OpenProject()
+        private MainForm OpenGroup2()
         {
-            MainForm mf = Show(new MainForm());
-            dao.insertProject("آزمون", "1", "", "1", "", "", "", "", "", "");
-            mf.openProject(dao.newProjectID());
+            MainForm mf = OpenProject();
             GlobalVar.usefullA = 100;
             GlobalVar.usefullVOl = 300;
             GlobalVar.groupNumber = 2;
@@ -67,33 +35,19 @@ namespace caldenia.Tests
             Get<TextBox>(f, "txtArea").Text = area;
             Get<CheckBox>(f, "chkControl").Checked = internalWall;
             Click(f, "btnSaveWall_Click");
-            f.stuffTree.SelectedNode = Find(f.stuffTree.Nodes[0], n => n.Tag is StuffDto && ((StuffDto)n.Tag).ID == stuffId);
+            PickStuff(f.stuffTree, stuffId);
             Get<TextBox>(f, "txtThick").Text = mm;
             Click(f, "btnSaveLayer_Click");
-        }
-
-        private static TreeNode Find(TreeNode root, Func<TreeNode, bool> p)
-        {
-            foreach (TreeNode n in root.Nodes)
-            {
-                TreeNode r = p(n) ? n : Find(n, p);
-                if (r != null) return r;
-            }
-            return null;
         }
 
         // an envelope element (Septums) with layers given as stuff ID, thickness mm pairs
         private int AddElement(string name, int g, int t, string area, params int[] layers)
         {
-            string pid = GlobalVar.projectId.ToString();
-            dao.Septums(pid, name, g.ToString(), t.ToString(), area, "", "", "False", "0", "False", "", "", "0", "False",
-                dao.loadJedars(GlobalVar.projectId).Count + 1, 0, 0);
-            int id = dao.loadJedars(GlobalVar.projectId).Cast<elementGroupNodeDto>().Single(n => n.Name == name).ID;
+            int id = Element(name, g, area, radif: dao.loadJedars(GlobalVar.projectId).Count + 1, type: t);
             for (int i = 0; i < layers.Length; i += 2)
             {
                 StuffDto s = dao.getStuff(layers[i].ToString());
-                dao.Septums(pid, s.Dec, g.ToString(), t.ToString(), "0", s.ID.ToString(), layers[i + 1].ToString(), "False",
-                    id.ToString(), s.IsIso.ToString(), "", "", "0", "False", i / 2 + 1, 0, 0);
+                Element(s.Dec, g, "0", s.ID.ToString(), layers[i + 1].ToString(), id, i / 2 + 1, s.IsIso, t);
             }
             return id;
         }
@@ -101,7 +55,7 @@ namespace caldenia.Tests
         [Fact]
         public void InertiaWallsGiveTheClassAndCalculatePutsItOnTheEnergyPage()
         {
-            MainForm mf = OpenProject();
+            MainForm mf = OpenGroup2();
             inertia f = Show(new inertia { Owner = mf });
             // 200 mm concrete, outside: 150 kg/m2 x 100; internal 100 mm brick: 170 kg/m2 x 50 -> 235 kg/m2
             AddInertiaWall(f, "دیوار بیرونی", "100", false, 21, "200");
@@ -120,7 +74,7 @@ namespace caldenia.Tests
         [Fact]
         public void EditingAWallAndALayerChangesTheClass()
         {
-            MainForm mf = OpenProject();
+            MainForm mf = OpenGroup2();
             inertia f = Show(new inertia { Owner = mf });
             AddInertiaWall(f, "دیوار", "100", false, 21, "200");
             // edit the wall: 300 m2 -> 45000 kg / 100 m2 = "زیاد"
@@ -168,8 +122,9 @@ namespace caldenia.Tests
         [Fact]
         public void CoeffShowShowsTheTotalsAndPassesOnlyWhenDesignIsWithinReference()
         {
-            OpenProject();
+            MainForm mf = OpenGroup2();
             int wall = AddElement("دیوار", 0, 0, "100", 21, 200);
+            mf.jedarPage.reloadAll();
             CoeffShow f = Show(new CoeffShow());
             totalCalc c = new Calculation().TotalCalculations(false);
             float reference = c.UASourceTotalWall + c.UASourceTotalCeil + c.UASourceTotalFloorAir + c.UASourceTotalFloorG
@@ -179,16 +134,20 @@ namespace caldenia.Tests
             Assert.Equal(Math.Round(c.UADesignTotalWall, 2).ToString(), Get<ListView>(f, "lvTotals").Items[0].SubItems[5].Text);
             Assert.Equal("مورد تائید نمی باشد", Get<Label>(f, "lblResult").Text);
 
-            // 100 mm polystyrene brings the wall's UA below the reference; reloading refills
-            dao.Septums(GlobalVar.projectId.ToString(), "عایق", "0", "0", "0", "31", "100", "False", wall.ToString(), "True", "", "", "0", "False", 2, 0, 0);
-            f.CoeffShow_Load(null, EventArgs.Empty);
+            // 100 mm polystyrene recorded on jedarDefine brings the wall's UA below the reference;
+            // the open window, held in formPointer, is reloaded
+            GlobalVar.isoWay = "کارکردی";
+            GlobalVar.formPointer = f;
+            Click(mf.jedarPage, "newLayerBtn_Click");
+            PickStuff(mf.jedarPage.stuffTree, 31);
+            Get<TextBox>(mf.jedarPage, "txtThick").Text = "100";
+            Assert.Null(Call(mf.jedarPage, "saveLayer"));
             c = new Calculation().TotalCalculations(false);
             Assert.Equal(Math.Round(c.UADesignTotalWall, 2).ToString(), Get<Label>(f, "lblDesignTotal").Text);
             Assert.Equal("مورد تائید می باشد", Get<Label>(f, "lblResult").Text);
             Assert.Single(Get<ListView>(f, "lvElements").Items.Cast<ListViewItem>());
             Assert.Equal(7, Get<ListView>(f, "lvTotals").Items.Count);
 
-            GlobalVar.formPointer = f;
             f.Close();
             Assert.Null(GlobalVar.formPointer);
         }
@@ -196,7 +155,7 @@ namespace caldenia.Tests
         [Fact]
         public void TajviziMarksElementsBelowTheirMinimumRAndListsThem()
         {
-            OpenProject();
+            OpenGroup2();
             int wall = AddElement("دیوار", 0, 0, "100", 21, 200);          // R 0.28 < 1.5
             int roof = AddElement("بام", 1, 0, "100", 21, 200, 31, 150);   // R 4.03 > 2.2
             int floor = AddElement("کف", 2, 2, "40", 21, 100);             // on ground: two rows, R 0.23 < 1.2

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using calculation;
 using commonlayer;
-using dataAccessLayer;
 using facade;
 using Xunit;
 
@@ -13,8 +12,6 @@ namespace caldenia.Tests
     /// <summary>MainForm, its step pages and the cities dialog, driven as a user's clicks drive them.</summary>
     public class ProjectTests : DbTest
     {
-        private readonly Dao dao = new Dao();
-
         private static T Find<T>(Control c, string name) where T : Control
         {
             return (T)c.Controls.Find(name, true).Single();
@@ -29,10 +26,9 @@ namespace caldenia.Tests
         /// Shows MainForm and makes a project through pages 1 and 2 (Tehran, residential,
         /// 120.5 m2, 361.5 m3: building group 2).
         /// </summary>
-        private static MainForm NewProject(string name, int cityId = 1)
+        private MainForm MakeProject(string name, int cityId = 1)
         {
-            MainForm m = new MainForm();
-            m.Show();
+            MainForm m = Show(new MainForm());
             m.newProject();
             Find<TextBox>(m.totalInfoPage, "txtName").Text = name;
             Find<TextBox>(m.totalInfoPage, "txtOwnerName").Text = "مالک";
@@ -45,13 +41,6 @@ namespace caldenia.Tests
             Find<TextBox>(m.usageGroupPage, "txtUsefulV").Text = "361.5";
             Assert.True(m.usageGroupPage.save());
             return m;
-        }
-
-        private int Element(string name, int group, string area, string madeOf = "", string thickness = "", int parent = 0, int radif = 1)
-        {
-            int pid = GlobalVar.projectId;
-            dao.Septums(pid.ToString(), name, group.ToString(), "0", area, madeOf, thickness, "False", parent.ToString(), "False", "", "", "0", "False", radif, 0, 0);
-            return parent != 0 ? 0 : dao.loadJedars(pid).Cast<elementGroupNodeDto>().Single(w => w.Name == name).ID;
         }
 
         /// <summary>A wall of brick (11) and polystyrene (31), a window and a door.</summary>
@@ -68,156 +57,146 @@ namespace caldenia.Tests
         [Fact]
         public void ProgramStarts_PagesSitSixLevelsBelowMainFormAndShowOneAtATime()
         {
-            using (MainForm m = NewProject("شروع"))
+            MainForm m = MakeProject("شروع");
+            Assert.Equal(7, m.panel2.Controls.Count);
+            Assert.Same(m.energyPage, m.panel2.Controls[3]);
+            Assert.Same(m.jedarPage, m.panel2.Controls[5]);
+            foreach (Control p in m.panel2.Controls)
+                Assert.Same(m, p.Parent.Parent.Parent.Parent.Parent.Parent);
+            for (int i = 6; i >= 0; i--)
             {
-                Assert.Equal(7, m.panel2.Controls.Count);
-                Assert.Same(m.energyPage, m.panel2.Controls[3]);
-                Assert.Same(m.jedarPage, m.panel2.Controls[5]);
-                foreach (Control p in m.panel2.Controls)
-                    Assert.Same(m, p.Parent.Parent.Parent.Parent.Parent.Parent);
-                for (int i = 6; i >= 0; i--)
-                {
-                    m.showPage(i);
-                    Assert.Equal(i, GlobalVar.pageNum);
-                    for (int k = 0; k < 7; k++)
-                        Assert.Equal(k == i, m.panel2.Controls[k].Visible);
-                }
-                // without a project only pages 0 and 1 open
-                m.closeProject();
-                m.showPage(3);
-                Assert.Equal(0, GlobalVar.pageNum);
-                Assert.True(m.startPage.Visible);
+                m.showPage(i);
+                Assert.Equal(i, GlobalVar.pageNum);
+                for (int k = 0; k < 7; k++)
+                    Assert.Equal(k == i, m.panel2.Controls[k].Visible);
             }
+            // without a project only pages 0 and 1 open
+            m.closeProject();
+            m.showPage(3);
+            Assert.Equal(0, GlobalVar.pageNum);
+            Assert.True(m.startPage.Visible);
         }
 
         [Fact]
         public void ProjectSavedAndReopened_KeepsItsPagesAndElements()
         {
-            using (MainForm m = NewProject("پروژه الف"))
-            {
-                int id = GlobalVar.projectId;
-                Assert.Equal(2, GlobalVar.groupNumber);
-                Assert.Equal("2", m.energyPage.lblBGroup.Text);
-                Assert.Equal("2", Find<Label>(m.usageGroupPage, "lblGroup").Text);
-                m.showPage(3);
-                energyType e = m.energyPage;
-                e.ComboEnConType.SelectedIndex = 1;
-                e.comboBuildingType.SelectedIndex = 1;
-                e.isoWayCombo.SelectedItem = "تجویزی";
-                e.chkInersi.SelectedItem = "متوسط";
-                e.ventilationChk.Checked = true;
-                Element("دیوار شمالی", 0, "12.5");
-                Assert.True(m.saveProject());
+            MainForm m = MakeProject("پروژه الف");
+            int id = GlobalVar.projectId;
+            Assert.Equal(2, GlobalVar.groupNumber);
+            Assert.Equal("2", m.energyPage.lblBGroup.Text);
+            Assert.Equal("2", Find<Label>(m.usageGroupPage, "lblGroup").Text);
+            m.showPage(3);
+            energyType e = m.energyPage;
+            e.ComboEnConType.SelectedIndex = 1;
+            e.comboBuildingType.SelectedIndex = 1;
+            e.isoWayCombo.SelectedItem = "تجویزی";
+            e.chkInersi.SelectedItem = "متوسط";
+            e.ventilationChk.Checked = true;
+            Element("دیوار شمالی", 0, "12.5");
+            Assert.True(m.saveProject());
 
-                m.closeProject();
-                Assert.Equal(0, GlobalVar.projectId);
-                m.openProject(id);
-                Assert.Equal("پروژه الف", Find<TextBox>(m.totalInfoPage, "txtName").Text);
-                Assert.Equal("مالک", Find<TextBox>(m.totalInfoPage, "txtOwnerName").Text);
-                Assert.Equal(1, ((cityDto)Find<ComboBox>(m.totalInfoPage, "cmbCity").SelectedItem).ID);
-                Assert.Equal("مسکونی", ((usageGroupDto)Find<ListBox>(m.usageGroupPage, "lstUsage").SelectedItem).BuType);
-                Assert.Equal("120.5", Find<TextBox>(m.usageGroupPage, "txtUsefulA").Text);
-                Assert.Equal(361.5f, GlobalVar.usefullVOl);
-                Assert.Equal(2, GlobalVar.groupNumber);
-                Assert.Equal("2", e.lblBGroup.Text);
-                Assert.Equal("غیر برقی", e.ComboEnConType.Text);
-                Assert.Equal("غیر ویلایی", e.comboBuildingType.Text);
-                Assert.Equal("تجویزی", e.isoWayCombo.Text);
-                Assert.Equal("متوسط", e.chkInersi.Text);
-                Assert.True(e.ventilationChk.Checked);
-                Assert.Equal("تجویزی", GlobalVar.isoWay);
-                Assert.False(GlobalVar.isElecterical);
-                Assert.False(GlobalVar.isVilla);
-                elementGroupNodeDto wall = dao.loadJedars(id).Cast<elementGroupNodeDto>().Single();
-                Assert.Equal("دیوار شمالی", wall.Name);
-                Assert.Equal(12.5f, wall.Area);
-            }
+            m.closeProject();
+            Assert.Equal(0, GlobalVar.projectId);
+            m.openProject(id);
+            Assert.Equal("پروژه الف", Find<TextBox>(m.totalInfoPage, "txtName").Text);
+            Assert.Equal("مالک", Find<TextBox>(m.totalInfoPage, "txtOwnerName").Text);
+            Assert.Equal(1, ((cityDto)Find<ComboBox>(m.totalInfoPage, "cmbCity").SelectedItem).ID);
+            Assert.Equal("مسکونی", ((usageGroupDto)Find<ListBox>(m.usageGroupPage, "lstUsage").SelectedItem).BuType);
+            Assert.Equal("120.5", Find<TextBox>(m.usageGroupPage, "txtUsefulA").Text);
+            Assert.Equal(361.5f, GlobalVar.usefullVOl);
+            Assert.Equal(2, GlobalVar.groupNumber);
+            Assert.Equal("2", e.lblBGroup.Text);
+            Assert.Equal("غیر برقی", e.ComboEnConType.Text);
+            Assert.Equal("غیر ویلایی", e.comboBuildingType.Text);
+            Assert.Equal("تجویزی", e.isoWayCombo.Text);
+            Assert.Equal("متوسط", e.chkInersi.Text);
+            Assert.True(e.ventilationChk.Checked);
+            Assert.Equal("تجویزی", GlobalVar.isoWay);
+            Assert.False(GlobalVar.isElecterical);
+            Assert.False(GlobalVar.isVilla);
+            elementGroupNodeDto wall = dao.loadJedars(id).Cast<elementGroupNodeDto>().Single();
+            Assert.Equal("دیوار شمالی", wall.Name);
+            Assert.Equal(12.5f, wall.Area);
         }
 
         [Fact]
         public void ProjectDeletedFromStart_LeavesNoRowsAndClosesIt()
         {
-            using (MainForm m = NewProject("حذفی"))
-            {
-                int id = GlobalVar.projectId;
-                Envelope();
-                Assert.True(m.saveProject());
-                m.startPage.deleteProject(id);
-                Assert.Equal(0, GlobalVar.projectId);
-                Assert.True(m.startPage.Visible);
-                Assert.DoesNotContain(dao.loadAllProjects().Cast<projectDto>(), p => p.ID == id);
-                Assert.Empty(dao.loadMainWalls(id));
-                Assert.Empty(dao.loadJedars(id));
-                Assert.Equal(0, Find<ListView>(m.startPage, "lvProjects").Items.Count);
-            }
+            MainForm m = MakeProject("حذفی");
+            int id = GlobalVar.projectId;
+            Envelope();
+            Assert.True(m.saveProject());
+            m.startPage.deleteProject(id);
+            Assert.Equal(0, GlobalVar.projectId);
+            Assert.True(m.startPage.Visible);
+            Assert.DoesNotContain(dao.loadAllProjects().Cast<projectDto>(), p => p.ID == id);
+            Assert.Empty(dao.loadMainWalls(id));
+            Assert.Empty(dao.loadJedars(id));
+            Assert.Equal(0, Find<ListView>(m.startPage, "lvProjects").Items.Count);
         }
 
         [Fact]
         public void SolarIndex_IsSumOfAreaSiSigmaOverVolume()
         {
-            using (MainForm m = NewProject("خورشیدی"))
+            MainForm m = MakeProject("خورشیدی");
+            int id = GlobalVar.projectId;
+            m.showPage(4);
+            ComboBox dir = Find<ComboBox>(m.sunIndexPage, "cmbDirection"), glass = Find<ComboBox>(m.sunIndexPage, "cmbGlass");
+            Action<string, int, string, string> add = (d, g, angle, area) =>
             {
-                int id = GlobalVar.projectId;
-                m.showPage(4);
-                ComboBox dir = Find<ComboBox>(m.sunIndexPage, "cmbDirection"), glass = Find<ComboBox>(m.sunIndexPage, "cmbGlass");
-                Action<string, int, string, string> add = (d, g, angle, area) =>
-                {
-                    dir.SelectedItem = d;
-                    Select<LightGlassDto>(glass, x => x.ID == g);
-                    Find<TextBox>(m.sunIndexPage, "txtAngle").Text = angle;
-                    Find<TextBox>(m.sunIndexPage, "txtArea").Text = area;
-                    Find<Button>(m.sunIndexPage, "btnAdd").PerformClick();
-                };
-                add("غرب", 2, "20", "4");
-                add("جنوب", 1, "30", "6");
-                Find<Button>(m, "btnNext").PerformClick();
-                Assert.Equal(5, GlobalVar.pageNum);
-                // seed: Si 0.85 and 1.0; west (continuous) 15-25 deg 0.85, south >= 25 deg 0.6
-                double expected = (4 * 0.85 * 0.85 + 6 * 1.0 * 0.6) / 361.5;
-                Assert.Equal(expected, GlobalVar.sunInd, 5);
-                Assert.Equal(expected, dao.loadProject(id).SunIndex, 5);
-                Assert.Equal(2, dao.loadLightPath(id).Count);
-            }
+                dir.SelectedItem = d;
+                Select<LightGlassDto>(glass, x => x.ID == g);
+                Find<TextBox>(m.sunIndexPage, "txtAngle").Text = angle;
+                Find<TextBox>(m.sunIndexPage, "txtArea").Text = area;
+                Find<Button>(m.sunIndexPage, "btnAdd").PerformClick();
+            };
+            add("غرب", 2, "20", "4");
+            add("جنوب", 1, "30", "6");
+            Find<Button>(m, "btnNext").PerformClick();
+            Assert.Equal(5, GlobalVar.pageNum);
+            // seed: Si 0.85 and 1.0; west (continuous) 15-25 deg 0.85, south >= 25 deg 0.6
+            double expected = (4 * 0.85 * 0.85 + 6 * 1.0 * 0.6) / 361.5;
+            Assert.Equal(expected, GlobalVar.sunInd, 5);
+            Assert.Equal(expected, dao.loadProject(id).SunIndex, 5);
+            Assert.Equal(2, dao.loadLightPath(id).Count);
         }
 
         [Fact]
         public void FinishReports_HoldTheProjectAndItsComputedFigures()
         {
-            using (MainForm m = NewProject("برج نمونه"))
-            {
-                int id = GlobalVar.projectId;
-                int wall = Envelope();
-                // Form 2 tables only categories with two elements or more
-                int wall2 = Element("دیوار جنوبی", 0, "10");
-                Element("آجر", 0, "0", "11", "200", wall2);
-                m.jedarPage.reloadElements();
-                m.showPage(3);
-                m.energyPage.isoWayCombo.SelectedItem = "کارکردی";
-                Assert.True(m.saveProject());
-                m.showPage(6);
-                Func<string, string> report = b => m.finishPage.report(Find<Button>(m.finishPage, b));
-                Calculation calc = new Calculation();
-                elementGroupNodeDto w = dao.loadJedars(id).Cast<elementGroupNodeDto>().Single(x => x.ID == wall);
-                float r = calc.RDesign(w.ID, w.MadeOf, w.Thickness, 0, false, 0, false, 0);
-                float mass = calc.massOfAreaOfaWall(0, 0, wall, false) * 20 + calc.massOfAreaOfaWall(0, 0, wall2, false) * 10;
+            MainForm m = MakeProject("برج نمونه");
+            int id = GlobalVar.projectId;
+            int wall = Envelope();
+            // Form 2 tables only categories with two elements or more
+            int wall2 = Element("دیوار جنوبی", 0, "10");
+            Element("آجر", 0, "0", "11", "200", wall2);
+            m.jedarPage.reloadElements();
+            m.showPage(3);
+            m.energyPage.isoWayCombo.SelectedItem = "کارکردی";
+            Assert.True(m.saveProject());
+            m.showPage(6);
+            Func<string, string> report = b => m.finishPage.report(Find<Button>(m.finishPage, b));
+            Calculation calc = new Calculation();
+            elementGroupNodeDto w = dao.loadJedars(id).Cast<elementGroupNodeDto>().Single(x => x.ID == wall);
+            float r = calc.RDesign(w.ID, w.MadeOf, w.Thickness, 0, false, 0, false, 0);
+            float mass = calc.massOfAreaOfaWall(0, 0, wall, false) * 20 + calc.massOfAreaOfaWall(0, 0, wall2, false) * 10;
 
-                Assert.False(Find<Button>(m.finishPage, "btnTajvizi").Visible);
-                Assert.Contains("برج نمونه", report("btnCheckList"));
-                string form1 = report("btnForm1");
-                Assert.Contains("picToPrint" + wall + ".wmf", form1);
-                Assert.Contains(r.ToString(), form1);
-                Assert.True(File.Exists(Path.Combine(Application.StartupPath, "form1Pics", "picToPrint" + wall + ".wmf")));
-                Assert.Contains(Math.Round(calc.UDesign(w.ID, w.MadeOf, w.Thickness, 0, false, 0, false, 0), 3).ToString(), report("btnForm2"));
-                Assert.Contains(Math.Round(calc.TotalCalculations(false).UADesignTotalWall, 2).ToString(), report("btnForm3"));
-                Assert.Contains("&nbsp;" + mass + "<", report("btnInertia"));
+            Assert.False(Find<Button>(m.finishPage, "btnTajvizi").Visible);
+            Assert.Contains("برج نمونه", report("btnCheckList"));
+            string form1 = report("btnForm1");
+            Assert.Contains("picToPrint" + wall + ".wmf", form1);
+            Assert.Contains(r.ToString(), form1);
+            Assert.True(File.Exists(Path.Combine(Dir, "form1Pics", "picToPrint" + wall + ".wmf")));
+            Assert.Contains(Math.Round(calc.UDesign(w.ID, w.MadeOf, w.Thickness, 0, false, 0, false, 0), 3).ToString(), report("btnForm2"));
+            Assert.Contains(Math.Round(calc.TotalCalculations(false).UADesignTotalWall, 2).ToString(), report("btnForm3"));
+            Assert.Contains("&nbsp;" + mass + "<", report("btnInertia"));
 
-                m.showPage(3);
-                m.energyPage.isoWayCombo.SelectedItem = "تجویزی";
-                m.showPage(6);
-                Assert.True(Find<Button>(m.finishPage, "btnTajvizi").Visible);
-                Assert.Contains("روش تجویزی", report("btnTajvizi"));
-                Assert.Contains(Math.Round(r, 2).ToString(), report("btnForm3"));
-            }
+            m.showPage(3);
+            m.energyPage.isoWayCombo.SelectedItem = "تجویزی";
+            m.showPage(6);
+            Assert.True(Find<Button>(m.finishPage, "btnTajvizi").Visible);
+            Assert.Contains("روش تجویزی", report("btnTajvizi"));
+            Assert.Contains(Math.Round(r, 2).ToString(), report("btnForm3"));
         }
 
         [Fact]
@@ -226,77 +205,72 @@ namespace caldenia.Tests
             new addCityFacade().add("شهر کاربر", 3, false, true, true, false, false);
             int cityId = dao.fetchNewCities().Cast<cityDto>().Single().ID;
             new addStufFacade().add("آجر کاربر", "1500", "0.6", "", "200", "", "", false, false);
-            using (MainForm m = NewProject("صادراتی", cityId))
-            {
-                int id = GlobalVar.projectId;
-                int wall = Element("دیوار", 0, "15");
-                Element("آجر کاربر", 0, "0", "255", "200", wall);
-                Assert.True(m.saveProject());
-                string file = Path.Combine(Application.StartupPath, "export-main.mdb");
-                m.startPage.exportProject(id, file);
-                Assert.Equal(2, dao.makeConnectionAndCheck(Path.Combine(Application.StartupPath, "TempDB", "TempDB.mdb")));
-                m.startPage.deleteProject(id);
-                dao.delStuff(255);
-                dao.delCity(cityId);
+            MainForm m = MakeProject("صادراتی", cityId);
+            int id = GlobalVar.projectId;
+            int wall = Element("دیوار", 0, "15");
+            Element("آجر کاربر", 0, "0", "255", "200", wall);
+            Assert.True(m.saveProject());
+            string file = Path.Combine(Dir, "export-main.mdb");
+            m.startPage.exportProject(id, file);
+            Assert.Equal(2, dao.makeConnectionAndCheck(Path.Combine(Dir, "TempDB", "TempDB.mdb")));
+            m.startPage.deleteProject(id);
+            dao.delStuff(255);
+            dao.delCity(cityId);
 
-                Assert.Null(m.startPage.importProjects(file));
-                projectDto p = dao.loadAllProjects().Cast<projectDto>().Single();
-                Assert.Equal("صادراتی", p.Name);
-                Assert.Equal("شهر کاربر", dao.findCity(p.City_ID).Name);
-                Assert.Equal("صادراتی", Find<ListView>(m.startPage, "lvProjects").Items[0].Text);
-                m.openProject(p.ID);
-                elementGroupNodeDto w = dao.loadJedars(p.ID).Cast<elementGroupNodeDto>().Single();
-                Assert.Equal("دیوار", w.Name);
-                elementGroupNodeDto layer = dao.getlayers(w.ID, false).Cast<elementGroupNodeDto>().Single();
-                Assert.Equal("آجر کاربر", dao.getStuff(layer.MadeOf).Dec);
-                // a name already taken is refused, and a file that is no project file is rejected
-                Assert.Contains("صادراتی", m.startPage.importProjects(file));
-                string text = Path.Combine(Application.StartupPath, "not-a-project.mdb");
-                File.WriteAllText(text, "not a database");
-                Assert.Equal(0, new importFacade().checkForExistDB(text));
-                Assert.Equal("فایل انتخاب شده معتبر نیست.", m.startPage.importProjects(text));
-                File.Delete(file);
-                File.Delete(text);
-            }
+            Assert.Null(m.startPage.importProjects(file));
+            projectDto p = dao.loadAllProjects().Cast<projectDto>().Single();
+            Assert.Equal("صادراتی", p.Name);
+            Assert.Equal("شهر کاربر", dao.findCity(p.City_ID).Name);
+            Assert.Equal("صادراتی", Find<ListView>(m.startPage, "lvProjects").Items[0].Text);
+            m.openProject(p.ID);
+            elementGroupNodeDto w = dao.loadJedars(p.ID).Cast<elementGroupNodeDto>().Single();
+            Assert.Equal("دیوار", w.Name);
+            elementGroupNodeDto layer = dao.getlayers(w.ID, false).Cast<elementGroupNodeDto>().Single();
+            Assert.Equal("آجر کاربر", dao.getStuff(layer.MadeOf).Dec);
+            // a name already taken is refused, and a file that is no project file is rejected
+            Assert.Contains("صادراتی", m.startPage.importProjects(file));
+            string text = Path.Combine(Dir, "not-a-project.mdb");
+            File.WriteAllText(text, "not a database");
+            Assert.Equal(0, new importFacade().checkForExistDB(text));
+            Assert.Equal("فایل انتخاب شده معتبر نیست.", m.startPage.importProjects(text));
+            File.Delete(file);
+            File.Delete(text);
         }
 
         [Fact]
         public void AddCity_AddsEditsInTheirOwnColumnsAndDeletesOnlyUnusedCities()
         {
-            using (addCity f = new addCity())
-            {
-                f.Show();
-                Find<TextBox>(f, "txtCityName").Text = "شهر نو";
-                Find<ComboBox>(f, "cmbTemp").SelectedIndex = 2;
-                Assert.True(f.save());
-                cityDto c = dao.fetchNewCities().Cast<cityDto>().Single();
-                Assert.Equal(3, c.Temp);
-                Assert.Equal(1, Find<DataGridView>(f, "gridCity").Rows.Count);
+            addCity f = Show(new addCity());
+            Find<TextBox>(f, "txtCityName").Text = "شهر نو";
+            Find<ComboBox>(f, "cmbTemp").SelectedIndex = 2;
+            Assert.True(f.save());
+            cityDto c = dao.fetchNewCities().Cast<cityDto>().Single();
+            Assert.Equal(3, c.Temp);
+            Assert.Equal(1, Find<DataGridView>(f, "gridCity").Rows.Count);
 
-                f.loadCity(c);
-                Find<CheckBox>(f, "chkHot").Checked = true;
-                Assert.True(f.save());
-                c = dao.findCity(c.ID);
-                Assert.True(c.Hot);
-                Assert.False(c.Cold);
-                f.loadCity(c);
-                Find<CheckBox>(f, "chkHot").Checked = false;
-                Find<CheckBox>(f, "chkCold").Checked = true;
-                Assert.True(f.save());
-                c = dao.findCity(c.ID);
-                Assert.False(c.Hot);
-                Assert.True(c.Cold);
+            f.loadCity(c);
+            Find<CheckBox>(f, "chkHot").Checked = true;
+            Assert.True(f.save());
+            c = dao.findCity(c.ID);
+            Assert.True(c.Hot);
+            Assert.False(c.Cold);
+            f.loadCity(c);
+            Find<CheckBox>(f, "chkHot").Checked = false;
+            Find<CheckBox>(f, "chkCold").Checked = true;
+            Assert.True(f.save());
+            c = dao.findCity(c.ID);
+            Assert.False(c.Hot);
+            Assert.True(c.Cold);
 
-                GlobalVar.projectId = 0;
-                dao.insertProject("در شهر نو", "", "", c.ID.ToString(), "", "", "", "", "", "");
-                int pid = dao.newProjectID();
-                Assert.False(f.deleteCity(c.ID));
-                Assert.Equal(c.ID, dao.findCity(c.ID).ID);
-                dao.deleteProject(pid);
-                Assert.True(f.deleteCity(c.ID));
-                Assert.Empty(dao.fetchNewCities());
-                Assert.Equal(0, Find<DataGridView>(f, "gridCity").Rows.Count);
-            }
+            GlobalVar.projectId = 0;
+            dao.insertProject("در شهر نو", "", "", c.ID.ToString(), "", "", "", "", "", "");
+            int pid = dao.newProjectID();
+            Assert.False(f.deleteCity(c.ID));
+            Assert.Equal(c.ID, dao.findCity(c.ID).ID);
+            dao.deleteProject(pid);
+            Assert.True(f.deleteCity(c.ID));
+            Assert.Empty(dao.fetchNewCities());
+            Assert.Equal(0, Find<DataGridView>(f, "gridCity").Rows.Count);
         }
     }
 }

@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using commonlayer;
-using dataAccessLayer;
 using facade;
 using Xunit;
 
@@ -13,52 +10,14 @@ namespace caldenia.Tests
     /// <summary>
     /// frmwinDoor, addStuff, frmTemplate and frmAddInertiaPartitions, each opened over an open project.
     /// </summary>
-    public class WindowDoorTemplateTests : DbTest, IDisposable
+    public class WindowDoorTemplateTests : DbTest
     {
-        private readonly List<Form> forms = new List<Form>();
-        private readonly Dao dao = new Dao();
         private readonly newWinFacade fac = new newWinFacade();
-
-        public void Dispose()
-        {
-            foreach (Form f in forms) f.Dispose();
-        }
-
-        private T Show<T>(T f) where T : Form
-        {
-            forms.Add(f);
-            f.Show();
-            return f;
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        // a handler run as a click would
-        private static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
-        }
 
         private static void Set(object o, params string[] fieldText)
         {
             for (int i = 0; i < fieldText.Length; i += 2)
                 Get<TextBox>(o, fieldText[i]).Text = fieldText[i + 1];
-        }
-
-        private MainForm OpenProject()
-        {
-            MainForm mf = Show(new MainForm());
-            dao.insertProject("آزمون", "1", "", "1", "", "", "", "", "", "");
-            mf.openProject(dao.newProjectID());
-            return mf;
         }
 
         // the element copy that MainForm.saveProject makes (Septums -> MainSeptums)
@@ -68,15 +27,6 @@ namespace caldenia.Tests
             dao.deleteAllWalls(pid);
             foreach (elementGroupNodeDto w in dao.loadJedars(pid))
                 dao.transferTempToMainSeptums(w.ID, pid, "Septums", "MainSeptums");
-        }
-
-        private static IEnumerable<TreeNode> All(TreeNode root)
-        {
-            foreach (TreeNode n in root.Nodes)
-            {
-                yield return n;
-                foreach (TreeNode c in All(n)) yield return c;
-            }
         }
 
         private static string[] Names(ComboBox c)
