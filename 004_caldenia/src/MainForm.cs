@@ -213,19 +213,19 @@ namespace caldenia
 
         private void mnuJedarColor_Click(object sender, EventArgs e)
         {
-            showColors(true, jedarPage.jedarTree);
+            showColors(this, true, jedarPage.jedarTree);
         }
 
         private void mnuStuffColor_Click(object sender, EventArgs e)
         {
-            showColors(false, jedarPage.stuffTree);
+            showColors(this, false, jedarPage.stuffTree);
         }
 
-        // colorForm colours jedarTree or stuffTree by GlobalVar.jedarColor
-        private void showColors(bool jedar, TreeView tree)
+        // colorForm colours and stores jedarTree or stuffTree of its owner (MainForm or inertia) by GlobalVar.jedarColor
+        internal static void showColors(Form owner, bool jedar, TreeView tree)
         {
             GlobalVar.jedarColor = jedar;
-            colorForm f = new colorForm { Owner = this };
+            colorForm f = new colorForm { Owner = owner };
             f.txtBackColor.BackColor = tree.BackColor;
             f.txtLineColor.BackColor = tree.LineColor;
             f.txtTextColor.BackColor = tree.ForeColor;

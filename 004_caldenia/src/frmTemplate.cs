@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using commonlayer;
 using dataAccessLayer;
-using facade;
 
 namespace caldenia
 {
@@ -59,7 +58,7 @@ namespace caldenia
                 msg("جدار و نام آن را وارد کنید.");
             else if (dao.checkForTempName(txtName.Text, GlobalVar.projectId))
                 msg("نام جدار تکراری است.");
-            else if (area == "" || area == "." || new jedarDefineFacade().checkForNumber(area) != 2)
+            else if (!jedarDefine.isNumber(area))
                 msg("مساحت را به درستی وارد کنید.");
             else
             {

@@ -31,12 +31,6 @@ namespace caldenia
             MessageBox.Show(text, "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
         }
 
-        // A number box holds digits and at most one dot (checkForNumber 2) and is not empty.
-        private static bool isNum(TextBox t)
-        {
-            return t.Text != "" && t.Text != "." && new jedarDefineFacade().checkForNumber(t.Text) == 2;
-        }
-
         private static bool askDelete(string name)
         {
             return MessageBox.Show(" آیا می خواهید  " + name + "  را حذف کنید؟  ", "سوال!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading) == DialogResult.Yes;
@@ -70,7 +64,7 @@ namespace caldenia
         private void btnSaveWin_Click(object sender, EventArgs e)
         {
             string name = txtWinName.Text;
-            if (name == "" || !isNum(txtThick) || !isNum(txtWinU))
+            if (name == "" || !jedarDefine.isNumber(txtThick.Text) || !jedarDefine.isNumber(txtWinU.Text))
             {
                 msg("نام، ضخامت لایه هوا و U را به درستی وارد کنید.");
                 return;
@@ -149,7 +143,7 @@ namespace caldenia
         private void btnSaveDoor_Click(object sender, EventArgs e)
         {
             string name = txtDoorDesc.Text;
-            if (name == "" || !isNum(txtDoorU))
+            if (name == "" || !jedarDefine.isNumber(txtDoorU.Text))
             {
                 msg("نام و U را به درستی وارد کنید.");
                 return;

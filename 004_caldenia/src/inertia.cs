@@ -62,11 +62,6 @@ namespace caldenia
             MessageBox.Show(text, "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
         }
 
-        private static bool isNum(string s)
-        {
-            return new jedarDefineFacade().checkForNumber(s) == 2 && s.Trim('.') != "";
-        }
-
         private void cmbGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             cmbType.Items.Clear();
@@ -141,11 +136,11 @@ namespace caldenia
             if (name == "") { msg("نام جدار را وارد کنید."); return; }
             if ((wallId == 0 || name != wall.Name) && dao.checkForInertiaJedarExist(GlobalVar.projectId, name, true))
             { msg("نام جدار تکراری است."); return; }
-            if (!isNum(txtArea.Text)) { msg("مساحت را به درستی وارد کنید."); return; }
+            if (!jedarDefine.isNumber(txtArea.Text)) { msg("مساحت را به درستی وارد کنید."); return; }
             float per = 0;
             if (cmbGroup.SelectedIndex == 2 && cmbType.SelectedIndex == 2 && txtPeriphery.Text != "")
             {
-                if (!isNum(txtPeriphery.Text)) { msg("محیط را به درستی وارد کنید."); return; }
+                if (!jedarDefine.isNumber(txtPeriphery.Text)) { msg("محیط را به درستی وارد کنید."); return; }
                 per = Convert.ToSingle(txtPeriphery.Text);
             }
             string pid = GlobalVar.projectId.ToString(), g = cmbGroup.SelectedIndex.ToString(), t = cmbType.SelectedIndex.ToString();
@@ -171,7 +166,7 @@ namespace caldenia
         {
             if (wall == null) { msg("جداری انتخاب نشده است."); return; }
             if (stuff == null) { msg("مصالح لایه را انتخاب کنید."); return; }
-            if (!isNum(txtThick.Text) || Convert.ToSingle(txtThick.Text) <= 0) { msg("ضخامت را به درستی وارد کنید."); return; }
+            if (!jedarDefine.isNumber(txtThick.Text) || Convert.ToSingle(txtThick.Text) <= 0) { msg("ضخامت را به درستی وارد کنید."); return; }
             if (layerId == 0)
                 dao.InertiaSeptums(GlobalVar.projectId.ToString(), stuff.Dec, wall.SeptumGroup.ToString(), wall.SeptumType.ToString(), "0",
                     stuff.ID.ToString(), txtThick.Text, "False", wall.ID.ToString(), stuff.IsIso.ToString(), "", "", "0", "False",
@@ -221,23 +216,12 @@ namespace caldenia
 
         private void btnJedarColor_Click(object sender, EventArgs e)
         {
-            pickColor(true, jedarTree);
+            MainForm.showColors(this, true, jedarTree);
         }
 
         private void btnStuffColor_Click(object sender, EventArgs e)
         {
-            pickColor(false, stuffTree);
-        }
-
-        // colorForm colours and stores the tree chosen by GlobalVar.jedarColor
-        private void pickColor(bool jedar, TreeView t)
-        {
-            GlobalVar.jedarColor = jedar;
-            colorForm f = new colorForm { Owner = this };
-            f.txtBackColor.BackColor = t.BackColor;
-            f.txtLineColor.BackColor = t.LineColor;
-            f.txtTextColor.BackColor = t.ForeColor;
-            f.ShowDialog();
+            MainForm.showColors(this, false, stuffTree);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -189,11 +189,17 @@ namespace caldenia
                 MessageBox.Show(text, "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
         }
 
+        // Digits with at most one dot (checkForNumber 2), not empty and not a lone dot.
+        internal static bool isNumber(string s)
+        {
+            return s != "" && s != "." && new jedarDefineFacade().checkForNumber(s) == 2;
+        }
+
         // A number box: its value, 0 when empty or not a number.
         private static float num(TextBox box)
         {
             string s = box.Text.Trim();
-            return s != "" && s != "." && new jedarDefineFacade().checkForNumber(s) == 2 ? Convert.ToSingle(s, CultureInfo.InvariantCulture) : 0;
+            return isNumber(s) ? Convert.ToSingle(s, CultureInfo.InvariantCulture) : 0;
         }
 
         private void showStuff(StuffDto s)

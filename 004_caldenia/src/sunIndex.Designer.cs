@@ -95,7 +95,7 @@ namespace caldenia
             this.txtAngle.Name = "txtAngle";
             this.txtAngle.Size = new Size(110, 24);
             this.txtAngle.TabIndex = 2;
-            this.txtAngle.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtAngle.TextChanged += new System.EventHandler(usageGroup.txtNumber_TextChanged);
             // 
             // lblArea
             // 
@@ -112,7 +112,7 @@ namespace caldenia
             this.txtArea.Name = "txtArea";
             this.txtArea.Size = new Size(100, 24);
             this.txtArea.TabIndex = 3;
-            this.txtArea.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtArea.TextChanged += new System.EventHandler(usageGroup.txtNumber_TextChanged);
             // 
             // btnAdd
             // 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using commonlayer;
 using dataAccessLayer;
-using facade;
 
 namespace caldenia
 {
@@ -24,22 +23,6 @@ namespace caldenia
         {
             if (cmbGlass.Items.Count == 0)
                 cmbGlass.Items.AddRange(new Dao().fetchGlass().ToArray());
-        }
-
-        private void txtNumber_TextChanged(object sender, EventArgs e)
-        {
-            TextBox t = (TextBox)sender;
-            int check = new jedarDefineFacade().checkForNumber(t.Text);
-            if (check == 0)
-            {
-                MessageBox.Show("عددی مثبت وارد کنید.", "مبنا19");
-                t.Text = "";
-            }
-            else if (check == 1)
-            {
-                t.Text = t.Text.Substring(0, t.Text.Length - 1);
-                t.SelectionStart = t.Text.Length;
-            }
         }
 
         public void loadProject()

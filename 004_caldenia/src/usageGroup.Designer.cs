@@ -66,7 +66,7 @@ namespace caldenia
             this.txtUsefulA.Name = "txtUsefulA";
             this.txtUsefulA.Size = new Size(150, 24);
             this.txtUsefulA.TabIndex = 1;
-            this.txtUsefulA.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtUsefulA.TextChanged += new System.EventHandler(txtNumber_TextChanged);
             // 
             // lblUsefulV
             // 
@@ -83,7 +83,7 @@ namespace caldenia
             this.txtUsefulV.Name = "txtUsefulV";
             this.txtUsefulV.Size = new Size(150, 24);
             this.txtUsefulV.TabIndex = 2;
-            this.txtUsefulV.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtUsefulV.TextChanged += new System.EventHandler(txtNumber_TextChanged);
             // 
             // lblGroupCaption
             // 

@@ -26,7 +26,8 @@ namespace caldenia
                 lstUsage.Items.AddRange(new usageGroupfacade().getArray().ToArray());
         }
 
-        private void txtNumber_TextChanged(object sender, EventArgs e)
+        // TextChanged of a number box (also sunIndex's): a bad character clears it, a second dot is dropped.
+        internal static void txtNumber_TextChanged(object sender, EventArgs e)
         {
             TextBox t = (TextBox)sender;
             int check = new usageGroupfacade().checkForNumber(t.Text);
