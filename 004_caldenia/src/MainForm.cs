@@ -34,6 +34,8 @@ namespace caldenia
                 panel2.Controls.Add(p);
             }
             energyPage.isoWayCombo.SelectedIndexChanged += new EventHandler(this.isoWayCombo_SelectedIndexChanged);
+            energyPage.dec88.CheckedChanged += new EventHandler(this.glazing_CheckedChanged);
+            energyPage.takJedar.CheckedChanged += new EventHandler(this.glazing_CheckedChanged);
             showPage(0);
         }
 
@@ -98,9 +100,15 @@ namespace caldenia
         internal void fillEnergy(projectDto p)
         {
             string inertia = p.InertiaGroup, enCons = p.EnConsType, bType = p.BuildingType, stability = p.Stability;
-            bool dec7 = p.Dec7, vent = p.HasVentilation;
+            bool dec7 = p.Dec7, vent = p.HasVentilation, dec88 = p.HasDec88, takJedar = p.HasTakJedar;
             energyType e = energyPage;
             e.lblBGroup.Text = p.GrNum.ToString();
+            // nothing of the project shown before stays: the method list is rebuilt for this project's usage (while it
+            // is empty no handler rescales the list on screen) and the glazing reduction is this project's own
+            e.isoWayCombo.Items.Clear();
+            e.windowDec.Checked = false;
+            p.HasDec88 = dec88;
+            p.HasTakJedar = takJedar;
             e.chkInersi.SelectedIndex = -1;
             e.chkInersi.SelectedIndex = Math.Max(0, e.chkInersi.Items.IndexOf(inertia));
             e.chk7.Checked = dec7;
@@ -118,7 +126,6 @@ namespace caldenia
         public void newProject()
         {
             closeProject();
-            totalInfoPage.clear();
             showPage(1);
         }
 
@@ -128,6 +135,8 @@ namespace caldenia
             GlobalVar.projectId = 0;
             GlobalVar.selectedPrj = null;
             GlobalVar.groupNumber = 0;
+            totalInfoPage.clear();
+            usageGroupPage.clear();
             showPage(0);
         }
 
@@ -163,6 +172,15 @@ namespace caldenia
         private void isoWayCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
             jedarPage.makeRealTime();
+        }
+
+        // the radio handlers set only GlobalVar; the project keeps the reduction the page shows, so refilling the page brings it back
+        private void glazing_CheckedChanged(object sender, EventArgs e)
+        {
+            if (GlobalVar.selectedPrj == null)
+                return;
+            GlobalVar.selectedPrj.HasDec88 = energyPage.dec88.Checked;
+            GlobalVar.selectedPrj.HasTakJedar = energyPage.takJedar.Checked;
         }
 
         private void lstSteps_SelectedIndexChanged(object sender, EventArgs e)

@@ -30,12 +30,15 @@ namespace caldenia
         /// </summary>
         public string report(object button)
         {
+            // the reports read the project from the database, so it holds what the pages show
+            MainForm main = (MainForm)ParentForm;
+            main.saveProject();
             FinishFacade f = new FinishFacade();
             if (button == btnCheckList)
                 return f.checkListBtn_Click();
             if (button == btnForm1)
             {
-                ((MainForm)ParentForm).jedarPage.saveAllImages();
+                main.jedarPage.saveAllImages();
                 return f.Form1Btn_Click();
             }
             if (button == btnForm2)

@@ -93,6 +93,7 @@ namespace caldenia
             GlobalVar.projectName = name;
             GlobalVar.cityId = city.ID.ToString();
             projectDto p = GlobalVar.selectedPrj;
+            bool moved = p.City_ID != city.ID;
             p.Name = name;
             p.FileNumber = txtFileNumber.Text;
             p.Sabti = txtSabti.Text;
@@ -103,6 +104,9 @@ namespace caldenia
             p.ArchNum = txtArchNum.Text;
             p.SuperName = txtSuperName.Text;
             p.SuperNum = txtSuperNum.Text;
+            // the building group follows the city: a project with usage data gets it anew from the usage page
+            if (moved && p.GrNum != 0)
+                ((MainForm)ParentForm).usageGroupPage.save();
             return true;
         }
     }

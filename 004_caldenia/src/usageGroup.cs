@@ -62,6 +62,12 @@ namespace caldenia
             lblGroup.Text = p.GrNum == 0 ? "" : p.GrNum.ToString();
         }
 
+        public void clear()
+        {
+            lstUsage.SelectedIndex = -1;
+            txtUsefulA.Text = txtUsefulV.Text = lblGroup.Text = "";
+        }
+
         /// <summary>
         /// Saves the usage, area and volume and sets the building group (also on the energy page).
         /// </summary>

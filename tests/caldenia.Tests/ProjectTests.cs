@@ -26,9 +26,9 @@ namespace caldenia.Tests
         /// Shows MainForm and makes a project through pages 1 and 2 (Tehran, residential,
         /// 120.5 m2, 361.5 m3: building group 2).
         /// </summary>
-        private MainForm MakeProject(string name, int cityId = 1)
+        private MainForm MakeProject(string name, int cityId = 1, string usageType = "مسکونی", MainForm m = null)
         {
-            MainForm m = Show(new MainForm());
+            m = m ?? Show(new MainForm());
             m.newProject();
             Find<TextBox>(m.totalInfoPage, "txtName").Text = name;
             Find<TextBox>(m.totalInfoPage, "txtOwnerName").Text = "مالک";
@@ -36,7 +36,7 @@ namespace caldenia.Tests
             Assert.True(m.totalInfoPage.save());
             m.showPage(2);
             ListBox usage = Find<ListBox>(m.usageGroupPage, "lstUsage");
-            usage.SelectedItem = usage.Items.Cast<usageGroupDto>().First(u => u.BuType == "مسکونی");
+            usage.SelectedItem = usage.Items.Cast<usageGroupDto>().First(u => u.BuType == usageType);
             Find<TextBox>(m.usageGroupPage, "txtUsefulA").Text = "120.5";
             Find<TextBox>(m.usageGroupPage, "txtUsefulV").Text = "361.5";
             Assert.True(m.usageGroupPage.save());
@@ -120,6 +120,41 @@ namespace caldenia.Tests
         }
 
         [Fact]
+        public void EnergyPage_SavesWhatItShowsAndShowsEachProjectAsLoaded()
+        {
+            MainForm m = MakeProject("تجویزی مسکونی");
+            int first = GlobalVar.projectId;
+            energyType e = m.energyPage;
+            ListView minR = Get<ListView>(e, "tajviziLst");
+            Func<string[]> shown = () => minR.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+            m.showPage(3);
+            e.isoWayCombo.SelectedItem = "تجویزی";
+            e.windowDec.Checked = true;
+            e.takJedar.Checked = true;
+            string[] loaded = shown();
+            Assert.True(m.saveProject());
+            Assert.True(e.takJedar.Checked);
+            Assert.True(dao.loadProject(first).HasTakJedar);
+
+            MakeProject("اداری", 1, "اداری", m);
+            Assert.DoesNotContain("تجویزی", e.isoWayCombo.Items.Cast<string>());
+            Assert.False(e.takJedar.Checked);
+            Assert.True(m.saveProject());
+            Assert.NotEqual("تجویزی", dao.loadProject(GlobalVar.projectId).IsoWay);
+
+            m.openProject(first);
+            Assert.True(m.saveProject());
+            Assert.True(m.saveProject());
+            Assert.Equal("تجویزی", e.isoWayCombo.Text);
+            Assert.True(e.takJedar.Checked);
+            Assert.False(e.dec88.Checked);
+            Assert.Equal(loaded, shown());
+            projectDto p = dao.loadProject(first);
+            Assert.True(p.HasTakJedar);
+            Assert.False(p.HasDec88);
+        }
+
+        [Fact]
         public void ProjectDeletedFromStart_LeavesNoRowsAndClosesIt()
         {
             MainForm m = MakeProject("حذفی");
@@ -129,6 +164,7 @@ namespace caldenia.Tests
             m.startPage.deleteProject(id);
             Assert.Equal(0, GlobalVar.projectId);
             Assert.True(m.startPage.Visible);
+            Assert.Equal("", Find<TextBox>(m.totalInfoPage, "txtName").Text);
             Assert.DoesNotContain(dao.loadAllProjects().Cast<projectDto>(), p => p.ID == id);
             Assert.Empty(dao.loadMainWalls(id));
             Assert.Empty(dao.loadJedars(id));
@@ -197,6 +233,18 @@ namespace caldenia.Tests
             Assert.True(Find<Button>(m.finishPage, "btnTajvizi").Visible);
             Assert.Contains("روش تجویزی", report("btnTajvizi"));
             Assert.Contains(Math.Round(r, 2).ToString(), report("btnForm3"));
+        }
+
+        [Fact]
+        public void Reports_HoldWhatThePagesShowWithoutAMenuSave()
+        {
+            MainForm m = MakeProject("بی ذخیره");
+            m.showPage(3);
+            m.energyPage.isoWayCombo.SelectedItem = "تجویزی";
+            Find<ListBox>(m, "lstSteps").SelectedIndex = 6;
+            string list = m.finishPage.report(Find<Button>(m.finishPage, "btnCheckList"));
+            Assert.Contains("name=C13 value=ON disabled=true checked=true", list);
+            Assert.Contains("از روش: <span lang=en-us>تجویزی", list);
         }
 
         [Fact]
