@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using commonlayer;
@@ -231,12 +232,25 @@ namespace caldenia
 
         private void mnuJedarColor_Click(object sender, EventArgs e)
         {
+            // the saved colours reach the trees only when a project opens; the dialog starts from them
+            loadColors(jedarPage.jedarTree, "Jedar");
             showColors(this, true, jedarPage.jedarTree);
         }
 
         private void mnuStuffColor_Click(object sender, EventArgs e)
         {
+            loadColors(jedarPage.stuffTree, "Stuff");
             showColors(this, false, jedarPage.stuffTree);
+        }
+
+        // colours that colorForm stored under key + Back, Line and Text; an empty value keeps the tree's own
+        internal static void loadColors(TreeView t, string key)
+        {
+            Dao dao = new Dao();
+            string[] v = { dao.loadOptions(key + "Back").Val, dao.loadOptions(key + "Line").Val, dao.loadOptions(key + "Text").Val };
+            if (!string.IsNullOrEmpty(v[0])) t.BackColor = Color.FromArgb(int.Parse(v[0]));
+            if (!string.IsNullOrEmpty(v[1])) t.LineColor = Color.FromArgb(int.Parse(v[1]));
+            if (!string.IsNullOrEmpty(v[2])) t.ForeColor = Color.FromArgb(int.Parse(v[2]));
         }
 
         // colorForm colours and stores jedarTree or stuffTree of its owner (MainForm or inertia) by GlobalVar.jedarColor

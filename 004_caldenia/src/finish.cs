@@ -15,6 +15,8 @@ namespace caldenia
         private void finish_VisibleChanged(object sender, EventArgs e)
         {
             btnTajvizi.Visible = GlobalVar.isoWay == "تجویزی";
+            // a hidden button is left out when the page is laid out
+            btnTajvizi.Left = btnForm3.Left;
         }
 
         private void report_Click(object sender, EventArgs e)

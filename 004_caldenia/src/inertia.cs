@@ -32,19 +32,10 @@ namespace caldenia
             stuffTree.Nodes[0].Nodes.Clear();
             dao.buildStuffTree(stuffTree.Nodes[0], 0);
             stuffTree.Nodes[0].Expand();
-            loadColors(jedarTree, "InertiaJedar");
-            loadColors(stuffTree, "InertiaStuff");
+            MainForm.loadColors(jedarTree, "InertiaJedar");
+            MainForm.loadColors(stuffTree, "InertiaStuff");
             loadWalls(null);
             btnNewWall_Click(this, EventArgs.Empty);
-        }
-
-        // colours stored by colorForm; an empty value keeps the default
-        private void loadColors(TreeView t, string key)
-        {
-            string[] v = { dao.loadOptions(key + "Back").Val, dao.loadOptions(key + "Line").Val, dao.loadOptions(key + "Text").Val };
-            if (!string.IsNullOrEmpty(v[0])) t.BackColor = Color.FromArgb(int.Parse(v[0]));
-            if (!string.IsNullOrEmpty(v[1])) t.LineColor = Color.FromArgb(int.Parse(v[1]));
-            if (!string.IsNullOrEmpty(v[2])) t.ForeColor = Color.FromArgb(int.Parse(v[2]));
         }
 
         // rebuilds jedarTree and selects the wall named sel
@@ -159,6 +150,7 @@ namespace caldenia
         {
             layerId = 0;
             stuff = null;
+            stuffTree.SelectedNode = null;
             lblMaterial.Text = lblRo.Text = lblLanda.Text = txtThick.Text = "";
         }
 

@@ -43,19 +43,8 @@ namespace caldenia
             stuffTree.Nodes[0].Expand();
             StuffListBox.Items.Clear();
             StuffListBox.Items.AddRange(GlobalVar.stuffarr.ToArray());
-            // Tree colours saved by colorForm: back, line, text of each tree.
-            string[] keys = { "JedarBack", "JedarLine", "JedarText", "StuffBack", "StuffLine", "StuffText" };
-            for (int i = 0; i < keys.Length; i++)
-            {
-                string v = dao.loadOptions(keys[i]).Val;
-                if (string.IsNullOrEmpty(v))
-                    continue;
-                TreeView t = i < 3 ? jedarTree : stuffTree;
-                Color c = Color.FromArgb(int.Parse(v));
-                if (i % 3 == 0) t.BackColor = c;
-                else if (i % 3 == 1) t.LineColor = c;
-                else t.ForeColor = c;
-            }
+            MainForm.loadColors(jedarTree, "Jedar");
+            MainForm.loadColors(stuffTree, "Stuff");
             initJedarForm();
             initiateLayerForm();
             disableEnableJedar(false);
@@ -178,6 +167,7 @@ namespace caldenia
         {
             txtThick.Text = lblPath.Text = lblRo.Text = lblLandaVal.Text = "";
             selectedStuff = null;
+            stuffTree.SelectedNode = null;
             chkPeripheral.Checked = chkPeripheral.Visible = false;
             editLayer = false;
             layerId = 0;
@@ -193,6 +183,13 @@ namespace caldenia
         internal static bool isNumber(string s)
         {
             return s != "" && s != "." && new jedarDefineFacade().checkForNumber(s) == 2;
+        }
+
+        // TextChanged of the area, glass-area and RG boxes: testText refuses a bad character as it is typed
+        private void txtNumber_TextChanged(object sender, EventArgs e)
+        {
+            TextBox box = (TextBox)sender;
+            box.Text = testText(box.Text);
         }
 
         // A number box: its value, 0 when empty or not a number.

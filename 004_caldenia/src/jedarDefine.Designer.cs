@@ -292,6 +292,9 @@ namespace caldenia
             this.txtJedarA.Leave += new System.EventHandler(this.txtJedarA_Leave);
             this.txtGlassA.Leave += new System.EventHandler(this.txtJedarA_Leave);
             this.txtRG.Leave += new System.EventHandler(this.txtJedarA_Leave);
+            this.txtJedarA.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtGlassA.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
+            this.txtRG.TextChanged += new System.EventHandler(this.txtNumber_TextChanged);
             this.chkGA.CheckedChanged += new System.EventHandler(this.chkGA_CheckedChanged);
             this.chkRG.CheckedChanged += new System.EventHandler(this.chkRG_CheckedChanged);
             this.newBtn.Click += new System.EventHandler(this.newBtn_Click);

@@ -55,6 +55,25 @@ namespace caldenia.Tests
         /// <summary>Runs a handler as a click would.</summary>
         protected static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
 
+        /// <summary>Runs act; a timer closes the modal form that match finds, which is returned (null when none opened).</summary>
+        protected static Form CloseModal(Func<Form, bool> match, Action act)
+        {
+            Form found = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                found = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                if (found == null)
+                    return;
+                t.Stop();
+                found.Close();
+            };
+            t.Start();
+            act();
+            t.Stop();
+            return found;
+        }
+
         /// <summary>Every node below root, depth first.</summary>
         protected static IEnumerable<TreeNode> All(TreeNode root)
         {

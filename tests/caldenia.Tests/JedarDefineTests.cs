@@ -144,6 +144,22 @@ namespace caldenia.Tests
         }
 
         [Fact]
+        public void LetterTypedIntoAWindowsAreaIsRefusedWithItsMessage()
+        {
+            Open();
+            Click(page, "newBtn_Click");
+            Get<ComboBox>(page, "cmbJedarGroup").SelectedIndex = 3;
+            Get<CheckBox>(page, "chkGA").Checked = true;
+            Get<TextBox>(page, "txtGlassA").Text = "2";
+            TextBox area = Get<TextBox>(page, "txtJedarA");
+            area.Text = "5";
+            Form box = CloseModal(f => f.GetType().Name == "MessageBoxForm", () => area.Text = "5a");
+            Assert.Equal("خطا!", box.Text);
+            Assert.DoesNotContain("a", area.Text);
+            Call(page, "txtJedarA_Leave", area, EventArgs.Empty);
+        }
+
+        [Fact]
         public void DuplicateElementNameIsRefusedExceptOnItsOwnEdit()
         {
             Open();
@@ -168,20 +184,8 @@ namespace caldenia.Tests
             Assert.Null(AddLayer(31, "50"));
             int id = Jedar("دیوار").ID;
 
-            // layerViewBtn opens the report modally; a timer takes its HTML and closes it
-            string html = null;
-            Timer t = new Timer { Interval = 300 };
-            t.Tick += (s, e) =>
-            {
-                browser b = Application.OpenForms.OfType<browser>().FirstOrDefault();
-                if (b == null)
-                    return;
-                t.Stop();
-                html = b.text;
-                b.Close();
-            };
-            t.Start();
-            Click(page, "layerViewBtn_Click");
+            // layerViewBtn opens the report modally
+            string html = ((browser)CloseModal(f => f is browser, () => Click(page, "layerViewBtn_Click"))).text;
             Assert.True(File.Exists(Path.Combine(Dir, "form1Pics", "picToPrint" + id + ".wmf")));
             string[] names = { Dec(11), Dec(31) };
             Assert.All(names, n => Assert.Contains(n, html));
