@@ -70,7 +70,8 @@ namespace caldenia
             else
                 if (edit == false)
                 {
-                    if (txtName.Text != "")
+                    // An insulator over the lambda limit goes to the branch below, which refuses it.
+                    if (txtName.Text != "" && !(chkIsIso.Checked && Convert.ToSingle(landa_) > (float)0.065))
                     {
                         // An empty list from add is treated as a duplicate name. On success the
                         // returned list is what refills the grid.
@@ -91,9 +92,8 @@ namespace caldenia
                         else
                             if (txtLanda.Text != "" && txtLanda.Text != "." && Convert.ToSingle(txtLanda.Text) != 0)
                             {
-                                // Same insulator limit as in chkIsIso_CheckedChanged. This branch
-                                // is reached only after the name check has already returned, so in
-                                // practice it is not executed.
+                                // Same insulator limit as in chkIsIso_CheckedChanged, checked on
+                                // save as in edit mode.
                                 if (chkIsIso.Checked && Convert.ToSingle(txtLanda.Text) > (float)0.065)
                                 {
                                     MessageBox.Show("ضریب هدایت حرارتی یک عایق باید کمتر از 0.065 باشد.", "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);

@@ -269,27 +269,26 @@ namespace caldenia
 
         private void btnBack_Click(object sender, EventArgs e)
         {
-            // The dialog's result is ignored, so Cancel still copies the dialog colour into the
-            // swatch. A new dialog starts at its default colour, so that is black.
+            // Only OK takes the dialog's colour; Cancel leaves the swatch as it was.
             ColorDialog f = new ColorDialog();
-            f.ShowDialog();
             // The disabled text box serves only as a colour swatch. Its BackColor is the value
             // that exitBtn_Click applies and saves.
-            txtBackColor.BackColor = f.Color;
+            if (f.ShowDialog() == DialogResult.OK)
+                txtBackColor.BackColor = f.Color;
         }
 
         private void btnLine_Click(object sender, EventArgs e)
         {
             ColorDialog f = new ColorDialog();
-            f.ShowDialog();
-            txtLineColor.BackColor = f.Color;
+            if (f.ShowDialog() == DialogResult.OK)
+                txtLineColor.BackColor = f.Color;
         }
 
         private void btnText_Click(object sender, EventArgs e)
         {
             ColorDialog f = new ColorDialog();
-            f.ShowDialog();
-            txtTextColor.BackColor = f.Color;
+            if (f.ShowDialog() == DialogResult.OK)
+                txtTextColor.BackColor = f.Color;
         }
 
         /// <summary>

@@ -570,8 +570,8 @@ namespace caldenia
 			}
 		}
 		/// <summary>
-		/// Keeps hasTakJedar and hasDecrease88 as opposites. Unchecking takJedar records dec88 as
-		/// the chosen reduction.
+		/// Checking takJedar clears hasDecrease88. Unchecking it leaves hasDecrease88 to follow
+		/// dec88, so with the glazing box unticked neither reduction applies.
 		/// </summary>
 		private void takJedar_CheckedChanged(object sender, EventArgs e)
 		{
@@ -583,7 +583,7 @@ namespace caldenia
 			else
 			{
 				GlobalVar.hasTakJedar = false;
-				GlobalVar.hasDecrease88 = true;
+				GlobalVar.hasDecrease88 = this.dec88.Checked;
 			}
 		}
 		/// <summary>

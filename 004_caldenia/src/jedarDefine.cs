@@ -755,7 +755,7 @@ namespace caldenia
 					if (GlobalVar.formPointer.GetType() == typeof(CoeffShow))
 					{
 						CoeffShow frmCoeffShow = (CoeffShow)GlobalVar.formPointer;
-						frmCoeffShow.ShowDialog();
+						frmCoeffShow.Show();
 						frmCoeffShow.Activate();
 					}
 					else if (GlobalVar.formPointer.GetType() == typeof(tajviziCoeffShow))
@@ -764,7 +764,7 @@ namespace caldenia
 						frmtajviziCoeffShow.Close();
 						frm = new CoeffShow(); 
 						GlobalVar.formPointer = frm;
-						frm.ShowDialog();
+						frm.Show();
 					}
 
 				}
@@ -772,7 +772,7 @@ namespace caldenia
 				{
 					frm = new CoeffShow(); 
 					GlobalVar.formPointer = frm;
-					frm.ShowDialog();
+					frm.Show();
 				}
 				
 		
@@ -797,7 +797,7 @@ namespace caldenia
 						frmCoeffShow.Close();
 						tajvizicoeffshow = new tajviziCoeffShow(); 
 						GlobalVar.formPointer = tajvizicoeffshow;
-						tajvizicoeffshow.ShowDialog();
+						tajvizicoeffshow.Show();
 					}
 
 				}
@@ -805,7 +805,7 @@ namespace caldenia
 				{
 					tajvizicoeffshow = new tajviziCoeffShow(); 
 					GlobalVar.formPointer = tajvizicoeffshow;
-					tajvizicoeffshow.ShowDialog();
+					tajvizicoeffshow.Show();
 				}
 				
 			}

@@ -66,8 +66,8 @@ namespace caldenia
             designR += R;
             ListViewItem it = new ListViewItem(new[] { n.Name, wType, Math.Round(m, 2).ToString(), Math.Round(rt, 2).ToString(),
                 Math.Round(coeff, 2).ToString(), Math.Round(rt * coeff, 2).ToString(), Math.Round(R, 2).ToString() });
-            // the unadjusted minimum is compared, as in Form 3
-            if (Math.Round(rt, 2) > Math.Round(R, 2))
+            // the adjusted minimum is compared, as in Form 3
+            if (Math.Round(rt * coeff, 2) > Math.Round(R, 2))
             {
                 pass = false;
                 it.ForeColor = Color.Red;

@@ -1216,8 +1216,8 @@ namespace ReportGeneration
                             rt = calc.getPrescriptiveRsourse(node.ID , node.SeptumType , u , commonlayer.GlobalVar.groupNumber , false);
                         }
                         r = r + rt;
-                        // The factor is applied only to the adjusted column and its total. The
-                        // pass test compares the unadjusted rt.
+                        // The factor gives the adjusted column and its total; the pass test compares
+                        // the adjusted value.
                         float coeff = calc.tajviziCoeff();
                         float finalRTajuiz = rt * coeff;
                         RDesign += finalRTajuiz;
@@ -1228,7 +1228,7 @@ namespace ReportGeneration
                         {
                             // Both values are rounded to two decimals first, so values that differ
                             // only past the second decimal do not fail.
-                            if (Math.Round(rt, 2) > Math.Round(R, 2))
+                            if (Math.Round(finalRTajuiz, 2) > Math.Round(R, 2))
                                 hasPass = false;
                         }
 
@@ -1285,7 +1285,7 @@ namespace ReportGeneration
                             designTotal += RPeripheral;
                             if (hasPass)
                             {
-                                if (Math.Round(rt, 2) > Math.Round(RPeripheral, 2))
+                                if (Math.Round(finalRTajuiz, 2) > Math.Round(RPeripheral, 2))
                                     hasPass = false;
                             }
 

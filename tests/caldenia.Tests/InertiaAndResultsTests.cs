@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using calculation;
 using commonlayer;
+using facade;
 using Xunit;
 
 namespace caldenia.Tests
@@ -125,7 +126,10 @@ namespace caldenia.Tests
             MainForm mf = OpenGroup2();
             int wall = AddElement("دیوار", 0, 0, "100", 21, 200);
             mf.jedarPage.reloadAll();
-            CoeffShow f = Show(new CoeffShow());
+            GlobalVar.isoWay = "کارکردی";
+            // the button opens the window beside the page: a modal one would be found and closed here
+            Assert.Null(CloseModal(w => w is CoeffShow, () => Click(mf.jedarPage, "CoeffShowBtn_Click")));
+            CoeffShow f = (CoeffShow)GlobalVar.formPointer;
             totalCalc c = new Calculation().TotalCalculations(false);
             float reference = c.UASourceTotalWall + c.UASourceTotalCeil + c.UASourceTotalFloorAir + c.UASourceTotalFloorG
                 + c.UASourceTotalWindow + c.UASourceTotalDoor + c.UASourceTotalNotControl;
@@ -136,8 +140,6 @@ namespace caldenia.Tests
 
             // 100 mm polystyrene recorded on jedarDefine brings the wall's UA below the reference;
             // the open window, held in formPointer, is reloaded
-            GlobalVar.isoWay = "کارکردی";
-            GlobalVar.formPointer = f;
             Click(mf.jedarPage, "newLayerBtn_Click");
             PickStuff(mf.jedarPage.stuffTree, 31);
             Get<TextBox>(mf.jedarPage, "txtThick").Text = "100";
@@ -172,6 +174,23 @@ namespace caldenia.Tests
             GlobalVar.formPointer = f;
             f.Close();
             Assert.Null(GlobalVar.formPointer);
+        }
+
+        [Fact]
+        public void PrescriptiveVerdictFailsAWallBelowTheAdjustedMinimumR()
+        {
+            OpenGroup2();
+            GlobalVar.isoWay = "تجویزی";
+            GlobalVar.isElecterical = true;
+            GlobalVar.hasDecrease88 = GlobalVar.haveVentilation = GlobalVar.haveSunEnergy = false;
+            // heavy wall: minimum R 1.5, adjusted x1.2 to 1.8; design R between the two
+            int wall = AddElement("دیوار", 0, 0, "100", 21, 200, 31, 50);
+            float r = new Calculation().RDesign(wall, "", "", 0, false, 0, false, 0);
+            Assert.InRange(r, 1.51f, 1.79f);
+            Assert.Contains("name=C12 value=ON disabled=true  checked=true", new FinishFacade().form3Btn_Click());
+            tajviziCoeffShow f = Show(new tajviziCoeffShow());
+            Assert.Equal("مورد تائید نمی باشد", Get<Label>(f, "lblResult").Text);
+            Assert.True(GlobalVar.tajviziarr.ContainsKey(wall));
         }
 
         [Fact]

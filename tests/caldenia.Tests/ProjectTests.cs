@@ -155,6 +155,20 @@ namespace caldenia.Tests
         }
 
         [Fact]
+        public void GlazingBoxUntickedAfterTakJedar_LeavesNoReduction()
+        {
+            MainForm m = MakeProject("بدون کاهش");
+            energyType e = m.energyPage;
+            m.showPage(3);
+            e.isoWayCombo.SelectedItem = "تجویزی";
+            e.windowDec.Checked = true;
+            e.takJedar.Checked = true;
+            e.windowDec.Checked = false;
+            // electric only
+            Assert.Equal(1.2f, new Calculation().tajviziCoeff(), 4);
+        }
+
+        [Fact]
         public void ProjectDeletedFromStart_LeavesNoRowsAndClosesIt()
         {
             MainForm m = MakeProject("حذفی");
