@@ -3918,6 +3918,29 @@ namespace dataAccessLayer
 		}
 
 		/// <summary>
+		/// Copies into TempDB the user window and door types (isNew) that the project's windows
+		/// (MadeOf = WindowType.Name) and doors (MadeOf = DoorType.Desc) use; transferDoorWin reads them back.
+		/// </summary>
+		public void transportDoorWin(int prjID)
+		{
+			string temp=Application.StartupPath+"\\TempDB\\TempDB.mdb";
+			string[] queries={
+				"insert into WindowType in '"+temp+"' select * from WindowType where isNew=true"
+					+" and [Name] in (select MadeOf from MainSeptums where SeptumGroup=3 and ProjectId=@prjId)",
+				"insert into DoorType in '"+temp+"' select * from DoorType where isNew=true"
+					+" and [Desc] in (select MadeOf from MainSeptums where SeptumGroup=4 and ProjectId=@prjId)"};
+			foreach(string query in queries)
+			{
+				clsdataAccess acc=new clsdataAccess();
+				acc.olParamCommand.CommandText=query;
+				acc.olParamCommand.Parameters.Add("@prjId", OleDbType.Integer).Value=prjID;
+				acc.openConnection();
+				acc.runCommand(acc.olParamCommand);
+				acc.closeConnection();
+			}
+		}
+
+		/// <summary>
 		/// انتقال اطلاعات شهر موقت
 		/// </summary>
 		/// <param name="prjID">شماره پروژه</param>

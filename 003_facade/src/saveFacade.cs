@@ -6,7 +6,7 @@ namespace facade
     {
         /// <summary>
         /// The temp database has to exist before the materials and the city can be copied into it,
-        /// so these three steps must keep this order.
+        /// so these steps must keep this order.
         /// </summary>
         public void transferProject(int id)
         {
@@ -16,6 +16,9 @@ namespace facade
 
             dao.transportStuff(id);
             //put other stuff in temp DB and if there were no same stuffs create them 
+
+            dao.transportDoorWin(id);
+            //put the user window and door types the project uses in temp DB
 
             dao.transportCity(id);
             //put city in temp DB

@@ -119,6 +119,9 @@ namespace caldenia
             e.comboBuildingType.SelectedIndex = bType == "غیر ویلایی" ? 1 : 0;
             if (e.comboEn.Enabled && stability == "منقطع" && e.comboEn.Items.Contains(stability))
                 e.comboEn.SelectedItem = stability;
+            // the villa branch refills the emptied list for residential use only; other uses have the performance method alone
+            if (e.isoWayCombo.Items.Count == 0 && GlobalVar.usageField != "مسکونی")
+                e.isoWayCombo.Items.Add("کارکردی");
             if (e.isoWayCombo.SelectedIndex < 0 && e.isoWayCombo.Items.Count > 0)
                 e.isoWayCombo.SelectedIndex = 0;
             e.ventilationChk.Checked = vent;

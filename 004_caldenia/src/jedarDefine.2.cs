@@ -444,9 +444,10 @@ namespace caldenia
         private void txtJedarA_Leave(object sender, EventArgs e)
         {
 
-            if (txtJedarA.Text != "")
+            // a box that holds only "." (allowed while ".5" is typed) is not filled in
+            if (isNumber(txtJedarA.Text))
             {
-                if (chkGA.Checked && txtGlassA.Text != "")
+                if (chkGA.Checked && isNumber(txtGlassA.Text))
                 {
                     // An element area of 0 makes the float division infinite or NaN. NaN fails the
                     // test below and clears both boxes.
@@ -464,14 +465,14 @@ namespace caldenia
                     }
                 }
                 else
-                    if (chkRG.Checked && txtRG.Text != "")
+                    if (chkRG.Checked && isNumber(txtRG.Text))
                     {
                         Double glassA = Math.Round((double)((Convert.ToSingle(txtRG.Text)) * Convert.ToSingle(txtJedarA.Text)),2);
                         txtGlassA.Text = glassA.ToString();
                     }
             }
             else
-                if (txtJedarA.Text == "")
+                if (!isNumber(txtJedarA.Text))
                 {
                     // When the area is cleared and either checkbox is checked, RG falls back to
                     // 0.9.

@@ -157,6 +157,9 @@ namespace caldenia.Tests
             Assert.Equal("خطا!", box.Text);
             Assert.DoesNotContain("a", area.Text);
             Call(page, "txtJedarA_Leave", area, EventArgs.Empty);
+            // a lone "." (the start of ".5") is not filled in: leaving the box does not throw
+            area.Text = ".";
+            Call(page, "txtJedarA_Leave", area, EventArgs.Empty);
         }
 
         [Fact]

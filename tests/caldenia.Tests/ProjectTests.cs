@@ -136,11 +136,15 @@ namespace caldenia.Tests
             Assert.True(e.takJedar.Checked);
             Assert.True(dao.loadProject(first).HasTakJedar);
 
+            // a new non-residential villa has the performance method alone, shown and stored
             MakeProject("اداری", 1, "اداری", m);
-            Assert.DoesNotContain("تجویزی", e.isoWayCombo.Items.Cast<string>());
+            Assert.Equal(new[] { "کارکردی" }, e.isoWayCombo.Items.Cast<string>());
             Assert.False(e.takJedar.Checked);
             Assert.True(m.saveProject());
-            Assert.NotEqual("تجویزی", dao.loadProject(GlobalVar.projectId).IsoWay);
+            m.showPage(3);
+            Assert.Equal("کارکردی", e.isoWayCombo.Text);
+            Assert.True(Get<ListView>(e, "coeffList").Visible);
+            Assert.Equal("کارکردی", dao.loadProject(GlobalVar.projectId).IsoWay);
 
             m.openProject(first);
             Assert.True(m.saveProject());
@@ -262,15 +266,18 @@ namespace caldenia.Tests
         }
 
         [Fact]
-        public void ExportedProjectDeletedAndImported_ComesBackWithElementsMaterialAndCity()
+        public void ExportedProjectDeletedAndImported_ComesBackWithElementsMaterialCityAndWindowType()
         {
             new addCityFacade().add("شهر کاربر", 3, false, true, true, false, false);
+            newWinFacade windows = new newWinFacade();
+            windows.insertNewWin(new newWinTypDto { name = "پنجره کاربر", Thick = 12, profil = "", u = 2.8f }, true);
             int cityId = dao.fetchNewCities().Cast<cityDto>().Single().ID;
             new addStufFacade().add("آجر کاربر", "1500", "0.6", "", "200", "", "", false, false);
             MainForm m = MakeProject("صادراتی", cityId);
             int id = GlobalVar.projectId;
             int wall = Element("دیوار", 0, "15");
             Element("آجر کاربر", 0, "0", "255", "200", wall);
+            Element("پنجره", 3, "4", "پنجره کاربر", "12");
             Assert.True(m.saveProject());
             string file = Path.Combine(Dir, "export-main.mdb");
             m.startPage.exportProject(id, file);
@@ -278,6 +285,7 @@ namespace caldenia.Tests
             m.startPage.deleteProject(id);
             dao.delStuff(255);
             dao.delCity(cityId);
+            windows.delNewWin(dao.fetchNewWin("پنجره کاربر").ID);
 
             Assert.Null(m.startPage.importProjects(file));
             projectDto p = dao.loadAllProjects().Cast<projectDto>().Single();
@@ -285,8 +293,8 @@ namespace caldenia.Tests
             Assert.Equal("شهر کاربر", dao.findCity(p.City_ID).Name);
             Assert.Equal("صادراتی", Find<ListView>(m.startPage, "lvProjects").Items[0].Text);
             m.openProject(p.ID);
-            elementGroupNodeDto w = dao.loadJedars(p.ID).Cast<elementGroupNodeDto>().Single();
-            Assert.Equal("دیوار", w.Name);
+            elementGroupNodeDto w = dao.loadJedars(p.ID).Cast<elementGroupNodeDto>().Single(j => j.Name == "دیوار");
+            Assert.Equal(2.8f, dao.fetchNewWin("پنجره کاربر").u);
             elementGroupNodeDto layer = dao.getlayers(w.ID, false).Cast<elementGroupNodeDto>().Single();
             Assert.Equal("آجر کاربر", dao.getStuff(layer.MadeOf).Dec);
             // a name already taken is refused, and a file that is no project file is rejected
