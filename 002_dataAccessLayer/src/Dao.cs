@@ -3929,15 +3929,16 @@ namespace dataAccessLayer
 					+" and [Name] in (select MadeOf from MainSeptums where SeptumGroup=3 and ProjectId=@prjId)",
 				"insert into DoorType in '"+temp+"' select * from DoorType where isNew=true"
 					+" and [Desc] in (select MadeOf from MainSeptums where SeptumGroup=4 and ProjectId=@prjId)"};
+			clsdataAccess acc=new clsdataAccess();
+			acc.openConnection();
 			foreach(string query in queries)
 			{
-				clsdataAccess acc=new clsdataAccess();
-				acc.olParamCommand.CommandText=query;
-				acc.olParamCommand.Parameters.Add("@prjId", OleDbType.Integer).Value=prjID;
-				acc.openConnection();
-				acc.runCommand(acc.olParamCommand);
-				acc.closeConnection();
+				OleDbCommand cmd=new OleDbCommand();
+				cmd.CommandText=query;
+				cmd.Parameters.Add("@prjId", OleDbType.Integer).Value=prjID;
+				acc.runCommand(cmd);
 			}
+			acc.closeConnection();
 		}
 
 		/// <summary>
