@@ -54,8 +54,10 @@ namespace ReportGeneration
             int lastGlass = 0;
             calculation.Calculation calc = new calculation.Calculation();
             // The returned label is compared later against the three inertia label strings. The
-            // matching checkbox is ticked only when the text is exactly equal.
-            string insertiaString = calc.thermalInertia(aproject.ID , Convert.ToSingle(aproject.UsefullA) , false);
+            // matching checkbox is ticked only when the text is exactly equal. An empty useful area
+            // counts as 0, which gives no label.
+            float usefullA = aproject.UsefullA == "" ? 0 : Convert.ToSingle(aproject.UsefullA);
+            string insertiaString = calc.thermalInertia(aproject.ID , usefullA , false);
             // Combinations of group and type that no case matches are not counted in any category.
             // They never affect the numbering table.
             for (int k = 0; k < jedarHash.Count; k++)
@@ -286,7 +288,7 @@ namespace ReportGeneration
             {
                 // The mass per useful area is computed only when it will be printed. This call
                 // runs only in the group-1-and-hot case.
-                float mu = calc.totalMassOfArea(aproject.ID, Convert.ToSingle(aproject.UsefullA), false);
+                float mu = calc.totalMassOfArea(aproject.ID, usefullA, false);
                 sb.Append(mu.ToString());
             }
             sb.Append("</span></font></td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td align=center colspan=9>\r\n\t\t                    <ul>\r\n\t\t\t                    <li>\r\n\t\t\t                    <p align=right>\r\n\t\t\t                    <span lang=AR-SA style=line-height: 130%; font-family: Tahoma; font-weight: normal dir=RTL>\r\n\t\t\t                    <font size=2 face=Tahoma>در صورت مثبت بودن پاسخ سئوال *، با توجه به نتایج \r\n\t\t\t                    ** و *** ضریب تصحیح انتقال حرارت مرجع و حجم مفید ساختمان مشخص \r\n\t\t\t                    گردد.</font></span></li>\r\n\t\t                    </ul>\r\n\t\t                    </td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td align=center colspan=4 dir=ltr><font face=Tahoma size=2>V*</font><span style=font-family: Tahoma><font size=2>g</font></span><font face=Tahoma size=2>=</font><span lang=FA dir=RTL style=font-family: Tahoma><font size=2>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></span><font size=2><span dir=RTL style=font-family: Tahoma lang=en-us>");
@@ -295,7 +297,7 @@ namespace ReportGeneration
             float vol = Convert.ToSingle(aproject.UsefulV);
             // Gamma takes the villa and continuous-use flags from GlobalVar, not from the project
             // passed in, so those globals must already match this project.
-            float gammaCalc = calc.calculateGama(aCity.ID, aproject.ID, Convert.ToSingle(aproject.UsefullA), Convert.ToDouble(aproject.SunIndex), commonlayer.GlobalVar.isVilla, commonlayer.GlobalVar.isContinuous, false);
+            float gammaCalc = calc.calculateGama(aCity.ID, aproject.ID, usefullA, Convert.ToDouble(aproject.SunIndex), commonlayer.GlobalVar.isVilla, commonlayer.GlobalVar.isContinuous, false);
             // The printed product is V times gamma. For example, V = 500 m3 and gamma = 0.3 W/m3K
             // give 150 W/K.
             float finalVol = vol * gammaCalc;

@@ -263,6 +263,11 @@ namespace caldenia.Tests
             string list = m.finishPage.report(Find<Button>(m.finishPage, "btnCheckList"));
             Assert.Contains("name=C13 value=ON disabled=true checked=true", list);
             Assert.Contains("از روش: <span lang=en-us>تجویزی", list);
+            // a project without its useful area still gets a checklist, with neither area box ticked
+            projectDto p = dao.loadProject(GlobalVar.projectId);
+            p.UsefullA = "";
+            list = new ReportGeneration.Business().generateCkecklist(p, dao.findCity(p.City_ID), dao.loadJedars(p.ID));
+            Assert.Contains("name=C8 value=ON disabled=true ></font>", list);
         }
 
         [Fact]
