@@ -683,11 +683,12 @@ namespace ReportGeneration
                                 numRow++;
                                 commonlayer.elementGroupNodeDto layerNode = (commonlayer.elementGroupNodeDto)layerArr[k];
                                 layerWeight = "";
+                                layerCode = "";
                                 layerWeightSurfaceCoeff = 0;
                                 double RR = 0;
                                 commonlayer.StuffDto stuff = dao.getStuff(layerNode.MadeOf);
-                                // A layer whose material is not found still gets a row. It adds
-                                // nothing to R or to the weight.
+                                // A layer whose material is not found still gets a row, with no
+                                // density or conductivity. It adds nothing to R or to the weight.
                                 if (stuff != null)
                                 {
                                     layerCode = stuff.Landa.ToString();
@@ -1262,8 +1263,8 @@ namespace ReportGeneration
                         {
                             string insulationType = k[cc];
                             commonlayer.TajviziCoeffDto go = d.findTajviziCoeff(u, insulationType);
-                            // rtp is declared outside the loop. If a lookup returns null, the
-                            // value from the previous label is reused, or 0 for the first label.
+                            // A label whose lookup returns null gets 0, as a missing row does above.
+                            rtp = 0;
                             if (go != null)
                             {
                                 if (commonlayer.GlobalVar.groupNumber == 1)
