@@ -38,27 +38,27 @@ namespace caldenia
 
             String str = txtName.Text;
             String ro_ = txtRo.Text;
-            if (ro_ == "") ro_ = "0";
+            if (ro_ == "" || ro_ == ".") ro_ = "0";
 
             String landa_ = txtLanda.Text;
-            if (landa_ == "") landa_ = "0";
+            if (landa_ == "" || landa_ == ".") landa_ = "0";
 
             String r_ = txtR.Text;
             if (r_ == "") r_ = "0";
 
             String thickness_ = txtthick.Text;
-            if (thickness_ == "") thickness_ = "0";
+            if (thickness_ == "" || thickness_ == ".") thickness_ = "0";
 
             String thickTo_ = txtThickTo.Text;
-            if (thickTo_ == "") thickTo_ = "0";
+            if (thickTo_ == "" || thickTo_ == ".") thickTo_ = "0";
 
             String thickFrom_ = txtthicFrom.Text;
-            if (thickFrom_ == "") thickFrom_ = "0";
+            if (thickFrom_ == "" || thickFrom_ == ".") thickFrom_ = "0";
 
             facade.addStufFacade fac = new facade.addStufFacade();
             ArrayList arr = new ArrayList();
-            // Empty fields were already replaced by "0", so this zero test is what rejects a blank
-            // density.
+            // Empty fields and a lone "." were already replaced by "0", so this zero test is what
+            // rejects a blank density.
             if (ro_ == "" || Convert.ToSingle(ro_) == 0)
             {
                 MessageBox.Show("مقدار وزن مخصوص خشک را وارد کنید. ", "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
@@ -189,15 +189,17 @@ namespace caldenia
             addStufFacade af = new addStufFacade();
             // RowIndex -1 is the header row.
             if (e.RowIndex == -1) return;
-            // Cell 0 is the hidden ID column filled by bindGrid. ID stays set after the click and
-            // is what the next Confirm updates when edit is true.
+            // Cell 0 is the hidden ID column filled by bindGrid. Only the edit column makes it the ID
+            // that the next Confirm updates when edit is true; a click elsewhere leaves ID as it was.
+            Int32 id = 0;
             if (dataGridView1.Rows[e.RowIndex].Cells[0] != null) //Master Table ID
-                ID = (Int32)dataGridView1.Rows[e.RowIndex].Cells[0].Value;
+                id = (Int32)dataGridView1.Rows[e.RowIndex].Cells[0].Value;
             // Column 8 is the edit image column and column 9 is the delete image column, following
             // the order in which the designer adds the columns.
-            if (e.ColumnIndex == 8 && ID != 0) //Edit
+            if (e.ColumnIndex == 8 && id != 0) //Edit
             {
                 edit = true;
+                ID = id;
                 StuffDto dto = d.getStuff(ID.ToString());
                 txtName.Text = dto.Dec;
                 txtRo.Text = dto.RO.ToString();
@@ -212,10 +214,10 @@ namespace caldenia
 
                 RefreshTree();
             }
-            else if (e.ColumnIndex == 9 && ID != 0) //Delete
+            else if (e.ColumnIndex == 9 && id != 0) //Delete
             {
                 // A result of 1 means the material is used in projects, and deletion is refused.
-                Int32 va = af.checkSeptums(ID);
+                Int32 va = af.checkSeptums(id);
                 String st = (String)dataGridView1.Rows[e.RowIndex].Cells[2].Value;
                 if (va == 1)
                 {
@@ -226,11 +228,14 @@ namespace caldenia
                     if (MessageBox.Show(" آیا می خواهید  " + st + "  را حذف کنید؟  ", "سوال!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
                         // deleteStuff returns the remaining materials, which rebind the grid.
-                        ArrayList arr = af.deleteStuff(ID);
+                        ArrayList arr = af.deleteStuff(id);
                         MessageBox.Show(st + " حذف شد. ", "اطلاعات!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.RtlReading);
                         bindGrid(arr);
                         RefreshTree();
                         initiate();
+                        // The fields are empty now, so the next Confirm adds, as after newBtn.
+                        ID = 0;
+                        edit = false;
                     }
 
                 }
@@ -441,7 +446,7 @@ namespace caldenia
             {
                 lblNameStar.Visible = false;
                 // The general star hides only when both density and lambda are non-zero.
-                if (txtRo.Text != "" && Convert.ToSingle(txtRo.Text) != 0 && txtLanda.Text != "" && Convert.ToSingle(txtLanda.Text) != 0)
+                if (txtRo.Text != "" && txtRo.Text != "." && Convert.ToSingle(txtRo.Text) != 0 && txtLanda.Text != "" && txtLanda.Text != "." && Convert.ToSingle(txtLanda.Text) != 0)
                     lblStar.Visible = false;
                 else
                     lblStar.Visible = true;
@@ -505,7 +510,7 @@ namespace caldenia
                 {
                     lblRStar.Visible = false;
                     String th = txtthick.Text;
-                    if (th == "")
+                    if (th == "" || th == ".")
                         th = "0";
                     // Thickness is typed in mm, so it is multiplied down by 1000 into metres
                     // before dividing by R; lambda = d / R. For example, 50 mm with R = 1.25 gives
@@ -552,7 +557,7 @@ namespace caldenia
                 else if (checker == 2 && str != "" && str != "." && Convert.ToSingle(str) != 0)
                 {
                     lblThickStar.Visible = false;
-                    if (txtR.Text != "" && Convert.ToSingle(txtR.Text) != 0)
+                    if (txtR.Text != "" && txtR.Text != "." && Convert.ToSingle(txtR.Text) != 0)
                     {
                         // Same lambda derivation as in txtR_TextChanged, run from the thickness
                         // side. It only runs when R already holds a non-zero value, so the
@@ -585,7 +590,7 @@ namespace caldenia
                     str = "0";
                 // Writing "0" into txtthick gives the midpoint code a number to parse. txtthick's
                 // own handler skips it when that field is disabled.
-                if (txtthick.Text == "")
+                if (txtthick.Text == "" || txtthick.Text == ".")
                     txtthick.Text = "0";
                 if (checker == 0)
                 {
@@ -600,9 +605,9 @@ namespace caldenia
                     str = str.Substring(0, str.Length - 1);
                     txtthicFrom.Text = str;
                     String end = txtThickTo.Text;
-                    if (end == "")
+                    if (end == "" || end == ".")
                         end = "0";
-                    if (end != "" && Convert.ToSingle(end) != 0)
+                    if (end != "" && str != "." && Convert.ToSingle(end) != 0)
                     {
                         // The end of the range must be greater than or equal to its start. An end
                         // of 0 means it has not been entered yet, so it is not compared.
@@ -622,7 +627,7 @@ namespace caldenia
                 else if (checker == 2 && str != "" && str != "." && Convert.ToSingle(str) != 0)
                 {
                     String end = txtThickTo.Text;
-                    if (end == "")
+                    if (end == "" || end == ".")
                         end = "0";
                     if (end != "" && Convert.ToSingle(end) != 0 )
                     {
@@ -647,7 +652,8 @@ namespace caldenia
                         lblThickFromStar.Visible = true;
                         lblStar.Visible = true;
                     }
-                    if (txtR.Text != "" && Convert.ToSingle(txtR.Text) != 0)
+                    // The midpoint is empty when the range was just found inverted above.
+                    if (txtR.Text != "" && txtR.Text != "." && Convert.ToSingle(txtR.Text) != 0 && txtthick.Text != "")
                     {
                         // Lambda here comes from the midpoint thickness and is rounded to 2
                         // decimals, not the 3 used in the R and thickness handlers.
@@ -674,7 +680,7 @@ namespace caldenia
                 String str = txtThickTo.Text;
                 if (str == "")
                     str = "0";
-                if (txtthick.Text == "")
+                if (txtthick.Text == "" || txtthick.Text == ".")
                     txtthick.Text = "0";
                 if (checker == 0)
                 {
@@ -692,9 +698,9 @@ namespace caldenia
                     str = str.Substring(0, str.Length - 1);
                     txtThickTo.Text = str;
                     String start = txtthicFrom.Text;
-                    if (start == "")
+                    if (start == "" || start == ".")
                         start = "0";
-                    if (start != "" && Convert.ToSingle(start) != 0)
+                    if (start != "" && str != "." && Convert.ToSingle(start) != 0)
                     {
                         // The start must not exceed the end. If it does, the end is cleared.
                         if (Convert.ToSingle(start) > Convert.ToSingle(str))
@@ -713,7 +719,7 @@ namespace caldenia
                 else if (checker == 2 && str != "" && str != "." && Convert.ToSingle(str) != 0)
                 {
                     String start = txtthicFrom.Text;
-                    if (start == "")
+                    if (start == "" || start == ".")
                         start = "0";
                     if (start != "" && Convert.ToSingle(start) != 0)
                     {
@@ -738,14 +744,14 @@ namespace caldenia
                     }
                     // Both R and the thickness must be non-zero. The thickness may have just been
                     // cleared above when the range was inverted.
-                    if (txtR.Text != "" && Convert.ToSingle(txtR.Text) != 0 && txtthick.Text != "" && Convert.ToSingle(txtthick.Text) != 0)
+                    if (txtR.Text != "" && txtR.Text != "." && Convert.ToSingle(txtR.Text) != 0 && txtthick.Text != "" && Convert.ToSingle(txtthick.Text) != 0)
                     {
                         float landa = Convert.ToSingle(txtthick.Text) / (float)(1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 2).ToString();
                     }
                     visibleInVisible();
                 }
-                else if (checker == 2 && str == "")
+                else if (checker == 2 && str == "0") // an empty box was turned into "0" above
                 {
                     lblThickFromStar.Visible = true;
                     lblStar.Visible = true;
@@ -772,10 +778,10 @@ namespace caldenia
         private void txtthicFrom_Leave(object sender, EventArgs e)
         {
             String end = txtThickTo.Text;
-            if (end == "")
+            if (end == "" || end == ".")
                 end = "0";
             String start = txtthicFrom.Text;
-            if (start == "")
+            if (start == "" || start == ".")
                 start = "0";
             if (end != "0")
             {
@@ -800,10 +806,10 @@ namespace caldenia
         private void txtThickTo_Leave(object sender, EventArgs e)
         {
             String start = txtthicFrom.Text;
-            if (start == "")
+            if (start == "" || start == ".")
                 start = "0";
             String end = txtThickTo.Text;
-            if (end == "")
+            if (end == "" || end == ".")
                 end = "0";
             if (start != "0")
             {

@@ -74,6 +74,16 @@ namespace caldenia.Tests
             return found;
         }
 
+        /// <summary>Runs act and answers every message box it shows with r.</summary>
+        protected static void Answer(DialogResult r, Action act)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = r);
+            t.Start();
+            act();
+            t.Stop();
+        }
+
         /// <summary>Every node below root, depth first.</summary>
         protected static IEnumerable<TreeNode> All(TreeNode root)
         {

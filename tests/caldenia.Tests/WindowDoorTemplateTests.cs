@@ -116,6 +116,42 @@ namespace caldenia.Tests
             Assert.Empty(All(root).Where(n => n.Text == "مصالح آزمون"));
             Assert.Equal(id, ((StuffDto)All(root).Single(n => n.Text == "مصالح ویرایش شده").Tag).ID);
             Assert.Single(GlobalVar.stuffarr.Cast<StuffDto>(), s => s.ID == id);
+
+            // a plain cell of another row, clicked while editing the first, leaves the edit on the first
+            a = Show(new addStuff { Owner = mf });
+            Set(a, "txtName", "مصالح دوم", "txtRo", "900", "txtLanda", "0.7");
+            Click(a, "addBtn_Click");
+            a = Show(new addStuff { Owner = mf });
+            Call(a, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(8, 0));
+            Call(a, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(2, 1));
+            Set(a, "txtRo", "600");
+            Click(a, "addBtn_Click");
+            Assert.Equal(600f, dao.getStuff(id.ToString()).RO);
+            Assert.Equal(1, dao.fetchStuff("مصالح دوم"));
+
+            // the row being edited is deleted: what is typed next is added as a new material
+            a = Show(new addStuff { Owner = mf });
+            Call(a, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(8, 1));
+            Answer(DialogResult.Yes, () => Call(a, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(9, 1)));
+            Set(a, "txtName", "مصالح سوم", "txtRo", "700", "txtLanda", "0.5");
+            Click(a, "addBtn_Click");
+            Assert.Equal(new[] { "مصالح ویرایش شده", "مصالح سوم" }, dao.fetchNewStuff().Cast<StuffDto>().Select(s => s.Dec));
+
+            // an insulator whose lambda was raised over 0.065 after the box was ticked is refused
+            a = Show(new addStuff { Owner = mf });
+            Set(a, "txtName", "عایق آزمون", "txtRo", "30");
+            Get<CheckBox>(a, "chkIsIso").Checked = true;
+            Set(a, "txtLanda", "0.3");
+            Assert.NotNull(CloseModal(f => f.GetType().Name == "MessageBoxForm", () => Click(a, "addBtn_Click")));
+            Assert.Equal(0, dao.fetchStuff("عایق آزمون"));
+
+            // range with R: a start above the end clears the midpoint; a lone "." left in the start is not compared
+            Get<CheckBox>(a, "chkLanda").Checked = false;
+            Get<CheckBox>(a, "chkThickFrom").Checked = true;
+            Set(a, "txtR", "2", "txtThickTo", "50", "txtthicFrom", "60");
+            Assert.Equal("", Get<TextBox>(a, "txtthick").Text);
+            Set(a, "txtthicFrom", ".");
+            Call(a, "txtthicFrom_Leave", null, EventArgs.Empty);
         }
 
         [Fact]
