@@ -114,6 +114,14 @@ namespace caldenia.Tests
                 Assert.Equal(back.ToArgb().ToString(), dao.loadOptions(key + "Back").Val);
                 Assert.Equal(text.ToArgb().ToString(), dao.loadOptions(key + "Text").Val);
             }
+            // Cancel in the colour dialog of each swatch keeps the swatch
+            colorForm k = Show(new colorForm());
+            k.txtBackColor.BackColor = back;
+            k.txtLineColor.BackColor = line;
+            k.txtTextColor.BackColor = text;
+            foreach (string b in new[] { "btnBack_Click", "btnLine_Click", "btnText_Click" })
+                Assert.NotNull(CloseModal(w => w.Modal, () => Click(k, b)));
+            Assert.Equal(new[] { back.ToArgb(), line.ToArgb(), text.ToArgb() }, new[] { k.txtBackColor.BackColor.ToArgb(), k.txtLineColor.BackColor.ToArgb(), k.txtTextColor.BackColor.ToArgb() });
             f.Close();
             inertia g = Show(new inertia());
             foreach (TreeView t in new[] { g.jedarTree, g.stuffTree })
