@@ -189,9 +189,9 @@ namespace caldenia
 	    }
 	    /// <summary>
 	    /// Writes the coefficient that matches the building group into column 1 of coeffList row
-	    /// count, and stores a jedarCoeffDto at GlobalVar.ajedar[count]. count must be below both
+	    /// count, and stores a jedarCoeffDto with that coefficient at GlobalVar.ajedar[count]. count must be below both
 	    /// the row count of coeffList and the length of GlobalVar.ajedar. A group outside 1 to 4
-	    /// leaves the cell text unchanged but still stores the DTO.
+	    /// leaves the cell text unchanged but still stores the DTO, with the group 1 coefficient.
 	    /// </summary>
 	    private void setList(villaDto Villa, int count, int group)
 		{
@@ -205,12 +205,15 @@ namespace caldenia
 					break;
 				case 2:
 					this.coeffList.Items[count].SubItems[1].Text = Villa.Group2.ToString();
+					jcd.Coeff = Villa.Group2;
 					break;
 				case 3:
 					this.coeffList.Items[count].SubItems[1].Text = Villa.Group3.ToString();
+					jcd.Coeff = Villa.Group3;
 					break;
 				case 4:
 					this.coeffList.Items[count].SubItems[1].Text = Villa.Group3.ToString();
+					jcd.Coeff = Villa.Group3;
 					break;
 			}
 		GlobalVar.ajedar[count] = jcd;
@@ -503,7 +506,8 @@ namespace caldenia
 		}
 		/// <summary>
 		/// Public so other forms can call it. The dec88 and takJedar radio buttons are exclusive,
-		/// and the GlobalVar flags are set to match the branch taken. Paths that recompute from the
+		/// and the GlobalVar flags are set to match the branch taken; with dec88 cleared,
+		/// hasTakJedar follows the takJedar box. Paths that recompute from the
 		/// database start from the base values. The checked path instead scales the values already
 		/// on screen.
 		/// </summary>
@@ -532,7 +536,7 @@ namespace caldenia
                         this.tajviziLst.Items[i].SubItems[2].Text = this.tajviziLst.Items[i].SubItems[2].Text;
 				}
 				GlobalVar.hasDecrease88 = false;
-				GlobalVar.hasTakJedar = true;
+				GlobalVar.hasTakJedar = this.takJedar.Checked;
 			}
 			else if(!this.dec88.Checked && this.ventilationChk.Checked)
 			{
@@ -549,7 +553,7 @@ namespace caldenia
 						this.tajviziLst.Items[i].SubItems[2].Text = Math.Round((float)tc[i] * 0.82F,2).ToString();
 				}
 				GlobalVar.hasDecrease88 = false;
-				GlobalVar.hasTakJedar = true;
+				GlobalVar.hasTakJedar = this.takJedar.Checked;
 			}
 			else if(this.dec88.Checked && this.ventilationChk.Checked)
 			{

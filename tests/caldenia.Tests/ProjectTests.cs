@@ -114,6 +114,8 @@ namespace caldenia.Tests
             Assert.Equal("تجویزی", GlobalVar.isoWay);
             Assert.False(GlobalVar.isElecterical);
             Assert.False(GlobalVar.isVilla);
+            // the stored reference U is the group 2 one shown
+            Assert.Equal(Get<ListView>(e, "coeffList").Items[0].SubItems[1].Text, GlobalVar.ajedar[0].Coeff.ToString());
             elementGroupNodeDto wall = dao.loadJedars(id).Cast<elementGroupNodeDto>().Single();
             Assert.Equal("دیوار شمالی", wall.Name);
             Assert.Equal(12.5f, wall.Area);
@@ -170,6 +172,11 @@ namespace caldenia.Tests
             e.windowDec.Checked = false;
             // electric only
             Assert.Equal(1.2f, new Calculation().tajviziCoeff(), 4);
+            // ticked again it takes dec88; unticked, neither reduction is left set
+            e.windowDec.Checked = true;
+            Assert.True(e.dec88.Checked);
+            e.windowDec.Checked = false;
+            Assert.False(GlobalVar.hasDecrease88 || GlobalVar.hasTakJedar);
         }
 
         [Fact]
