@@ -33,9 +33,9 @@ namespace caldenia
             float textTo = 0;
             if (txtTo.Text != null)
             {
-                // txtLanda is converted without being checked here, so text in it that
-                // Convert.ToSingle cannot parse throws out of this handler.
-                if (txtLanda.Text != "")
+                // txtLanda has passed testText; a lone "." in it leaves the lower bound 0, as in
+                // txtLanda_TextChanged.
+                if (txtLanda.Text != "" && txtLanda.Text != ".")
                     textFrom = Convert.ToSingle(txtLanda.Text);
 
                 // The sanitised text is written back into txtTo, which raises TextChanged again;

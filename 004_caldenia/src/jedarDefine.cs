@@ -245,7 +245,9 @@ namespace caldenia
 					w =pnlViewLayers.Width;
 					h = alayerX+50;
 				}
-				img.Save(System.IO.Path.Combine(Application.StartupPath, "form1Pics", "picToPrint" + ((elementGroupNodeDto)cmbJedar.SelectedItem).ID + ".wmf"));
+				// a wall without layers has no drawing (showLayersWall leaves img null)
+				if (img != null)
+					img.Save(System.IO.Path.Combine(Application.StartupPath, "form1Pics", "picToPrint" + ((elementGroupNodeDto)cmbJedar.SelectedItem).ID + ".wmf"));
 
 				Business business=new Business();
 				jedarDefineFacade jedarfacade = new jedarDefineFacade();
@@ -496,8 +498,8 @@ namespace caldenia
 		public Image MergeImages(Image Pic1, Image pic2, double thkmm,double mmx,int grp,int picnum)
 		{
 			double thickmm;
-			// A zero thickness is replaced by a tiny positive value so the width or height worked
-			// out below stays above zero in the drawing math.
+			// A zero thickness is replaced by a tiny positive value; a first strip that still rounds
+			// to 0 pixels is made 1 pixel, as a bitmap needs a width and height above zero.
 			if (thkmm == 0)
 				thickmm = 0.000005;
 			else
@@ -520,7 +522,7 @@ namespace caldenia
 				if (Pic1 != null)
 					width = Pic1.Width+Convert.ToInt32(sizef.Width);
 				else
-					width = Convert.ToInt32(sizef.Width);
+					width = Math.Max(1, Convert.ToInt32(sizef.Width));
 
 				// Each call makes a new bitmap one layer larger and copies the previous image into
 				// it, so the last result holds the whole stack.
@@ -563,7 +565,7 @@ namespace caldenia
 				if (Pic1 != null)
 					height = Pic1.Height + Convert.ToInt32(sizef.Height);
 				else
-					height = Convert.ToInt32(sizef.Height);
+					height = Math.Max(1, Convert.ToInt32(sizef.Height));
 
 				bmp = new Bitmap(width, height);
 				gc = Graphics.FromImage(bmp);
@@ -978,7 +980,7 @@ namespace caldenia
 				if (advanced==true)
 				{
 					
-					if(txtTo.Text != "") 
+					if(txtTo.Text != "" && txtTo.Text != ".") 
 						landa2 = System.Convert.ToSingle(txtTo.Text);
 					StuffListBox.Items.Clear();
 					for (int i=0;i<GlobalVar.stuffarr.Count;i++)

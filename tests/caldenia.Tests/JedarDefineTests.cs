@@ -84,6 +84,11 @@ namespace caldenia.Tests
             int idx = calc.findJedarIndex(0, 0);
             Assert.Equal(calc.RDesign(wall.ID, "", "", idx, false, 0, false, 0).ToString(), Get<Label>(page, "lblLayerR").Text);
             Assert.Equal(calc.UDesign(wall.ID, "", "", idx, false, 0, false, 0).ToString(), Get<Label>(page, "lblLayerU").Text);
+
+            // a first layer thinner than one pixel of the drawing (0.2 mm) is still drawn
+            Assert.Null(NewElement("دیوار جنوبی", 0, "8"));
+            Assert.Null(AddLayer(31, "0.2"));
+            Assert.Single(grid.Rows);
         }
 
         [Fact]
@@ -183,6 +188,8 @@ namespace caldenia.Tests
         {
             Open();
             Assert.Null(NewElement("دیوار", 0, "10"));
+            // a wall without layers opens its report too
+            Assert.NotNull(CloseModal(f => f is browser, () => Click(page, "layerViewBtn_Click")));
             Assert.Null(AddLayer(11, "200"));
             Assert.Null(AddLayer(31, "50"));
             int id = Jedar("دیوار").ID;
@@ -193,6 +200,23 @@ namespace caldenia.Tests
             string[] names = { Dec(11), Dec(31) };
             Assert.All(names, n => Assert.Contains(n, html));
             Assert.True(html.IndexOf(names[0]) < html.IndexOf(names[1]));
+        }
+
+        [Fact]
+        public void LambdaRangeSearchTakesALoneDotAsZero()
+        {
+            Open();
+            TextBox from = Get<TextBox>(page, "txtLanda"), to = Get<TextBox>(page, "txtTo");
+            Call(page, "lblAdvancedSearch_LinkClicked", null, null);
+            // a lone "." (the start of ".5") in the lower bound counts as 0
+            from.Text = ".";
+            to.Text = "1";
+            ListBox list = Get<ListBox>(page, "StuffListBox");
+            Assert.NotEmpty(list.Items);
+            Assert.All(list.Items.Cast<StuffDto>(), s => Assert.InRange(s.Landa, 0f, 1f));
+            // and so does one in the upper bound while the lower is typed
+            to.Text = ".";
+            from.Text = "0.5";
         }
     }
 }
