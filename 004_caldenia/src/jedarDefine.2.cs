@@ -189,6 +189,7 @@ namespace caldenia
                 // fails if the control is hosted at any other depth than under MainForm.
                 myForm.Owner = (MainForm)this.Parent.Parent.Parent.Parent.Parent.Parent;
                 myForm.ShowDialog();
+                myForm.Dispose();
             }
             else
             {
@@ -449,10 +450,10 @@ namespace caldenia
             {
                 if (chkGA.Checked && isNumber(txtGlassA.Text))
                 {
-                    // An element area of 0 makes the float division infinite or NaN. NaN fails the
-                    // test below and clears both boxes.
+                    // An element area of 0 makes the float division infinite or NaN. Both fail the
+                    // test below and clear both boxes.
                     double rg = Math.Round((double)((Convert.ToSingle(txtGlassA.Text)) / Convert.ToSingle(txtJedarA.Text)),2);
-                    if (rg >= 0)
+                    if (rg >= 0 && !double.IsInfinity(rg))
                         txtRG.Text = rg.ToString();
                     else
                     {
@@ -736,6 +737,7 @@ namespace caldenia
             frmwinDoor myform = new frmwinDoor();
             myform.Owner = this.ParentForm;
             myform.ShowDialog();
+            myform.Dispose();
         }
 
         private void winDefpx_MouseHover(object sender, EventArgs e)

@@ -183,6 +183,7 @@ namespace caldenia
 			// at a different depth.
 			f.Owner=(MainForm )this .Parent.Parent.Parent.Parent.Parent.Parent;  
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void newLayerUpBtn_Click(object sender, System.EventArgs e)
@@ -263,6 +264,7 @@ namespace caldenia
 				graph.text=business.buildLayerReport(elementgroupnodedto.Name ,elementgroupnodedto.ID,elementgroupnodedto.SeptumGroup,elementgroupnodedto.SeptumType,prgArr,u.ToString(),r.ToString());
 				graph.helpProvider1.SetHelpKeyword(graph,"14.htm");
 				graph.ShowDialog(); 
+				graph.Dispose();
 			}
 		}
 
@@ -271,7 +273,9 @@ namespace caldenia
 			int xWidth = 0;
 			sizeArr.Clear();
 			viewLayerFacade facade = new viewLayerFacade();
-			double xdotMM = facade.XdotinMM(panel1.CreateGraphics());
+			Graphics g = panel1.CreateGraphics();
+			double xdotMM = facade.XdotinMM(g);
+			g.Dispose();
 
 			for (int i = 0; i < arr.Count; i++)
 			{
@@ -355,7 +359,9 @@ namespace caldenia
 
 			sizeArr.Clear();
 			viewLayerFacade facade = new viewLayerFacade();
-			double xdotMM = facade.XdotinMM(panel1.CreateGraphics());
+			Graphics g = panel1.CreateGraphics();
+			double xdotMM = facade.XdotinMM(g);
+			g.Dispose();
 			int xHeight = 0;
 
 			// Roof layers are drawn from the last row to the first, so the first row ends up at
@@ -430,7 +436,9 @@ namespace caldenia
 		{
 			sizeArr.Clear();
 			viewLayerFacade facade = new viewLayerFacade();
-			double xdotMM = facade.XdotinMM(panel1.CreateGraphics());
+			Graphics g = panel1.CreateGraphics();
+			double xdotMM = facade.XdotinMM(g);
+			g.Dispose();
 			int xHeight = 0;
 
 			for (int i = 0; i < arr.Count; i++)
@@ -556,6 +564,8 @@ namespace caldenia
 				sizeArr.Add(size);
 				
 				gc.Dispose();
+				if (Pic1 != null)
+					Pic1.Dispose();
 			}
 			else if( grp ==1 || grp == 2)
 			{
@@ -596,6 +606,8 @@ namespace caldenia
 				sizeArr.Add(size);
 				
 				gc.Dispose();
+				if (Pic1 != null)
+					Pic1.Dispose();
 			}
 
 			return MergedImage;
@@ -661,6 +673,8 @@ namespace caldenia
 
 				MergedImage = bmp1;
 				gc.Dispose();
+				if (Pic1 != null)
+					Pic1.Dispose();
 			}
 			else if (grp ==0)
 			{
@@ -703,6 +717,8 @@ namespace caldenia
 				}
 				
 				gc.Dispose();
+				if (Pic1 != null)
+					Pic1.Dispose();
 			}
 			return MergedImage;
 		}
@@ -724,7 +740,10 @@ namespace caldenia
 			StringFormat strFormat = new StringFormat();
 			strFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
-			gc.DrawString(s,new Font("tahoma", 8,FontStyle.Bold),Brushes.Black,x, y,strFormat);
+			Font font = new Font("tahoma", 8,FontStyle.Bold);
+			gc.DrawString(s,font,Brushes.Black,x, y,strFormat);
+			font.Dispose();
+			strFormat.Dispose();
 		}
 		#endregion
 		
@@ -830,6 +849,7 @@ namespace caldenia
 			addStuff frmaddstuff = new addStuff();
 			frmaddstuff.Owner = this.ParentForm; 
 			frmaddstuff.ShowDialog();
+			frmaddstuff.Dispose();
 		}
 
 		private void setResistant()
@@ -954,7 +974,7 @@ namespace caldenia
 					StuffDto stuffdto = (StuffDto)GlobalVar.stuffarr[i];
 					// With no upper bound only exact conductivity matches are listed; an empty box
 					// lists every material.
-					if (stuffdto.Landa==landa1)
+					if (txtLanda.Text != "" && stuffdto.Landa==landa1)
 						StuffListBox.Items.Add(stuffdto);
 
 				}
