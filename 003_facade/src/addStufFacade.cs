@@ -84,7 +84,7 @@ namespace facade
             return aryList;
        }
          /// <summary>
-         /// Returns 0 for an invalid character, 1 for more than one '.', and 2 otherwise. An empty
+         /// Returns 0 for a character other than 0-9 and '.', 1 for more than one '.', and 2 otherwise. An empty
          /// string returns 2.
          /// </summary>
          public int checkForNumber(string txt)//bar(txtAddStuffR)
@@ -96,7 +96,7 @@ namespace facade
              {
                  char b = txt[i];
 
-                 if (char.IsDigit(b) || b == '.')
+                 if ((b >= '0' && b <= '9') || b == '.')
                  {
                      //valid Input
                      if (b == '.')

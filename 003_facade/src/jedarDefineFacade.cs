@@ -29,7 +29,7 @@ namespace facade
         
 
         /// <summary>
-        /// Returns 0 if any character is not a digit or '.', 1 if there is more than one '.', and 2
+        /// Returns 0 if any character is not a digit 0-9 or '.', 1 if there is more than one '.', and 2
         /// otherwise. An empty string returns 2, a sign or comma returns 0, and null throws.
         /// </summary>
         public int checkForNumber(string txt)//bar(txtAddStuffR)
@@ -42,7 +42,7 @@ namespace facade
             {
                 char b = txt[i];
 
-                if (char.IsDigit(b) || b == '.')
+                if ((b >= '0' && b <= '9') || b == '.')
                 {
                     //valid Input
                     if (b == '.')

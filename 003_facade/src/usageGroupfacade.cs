@@ -25,7 +25,7 @@ namespace facade
             return i;
         }
         /// <summary>
-        /// Returns 0 if a character is not a digit or '.', 1 if there is more than one '.', and 2
+        /// Returns 0 if a character is not a digit 0-9 or '.', 1 if there is more than one '.', and 2
         /// otherwise. "" returns 2.
         /// </summary>
         public int checkForNumber(string txtUsefulA)//bar(txtUsefulA)
@@ -37,7 +37,7 @@ namespace facade
             {
                 char b = txtUsefulA[i];
 
-                if (char.IsDigit(b) || b == '.')
+                if ((b >= '0' && b <= '9') || b == '.')
                 {
                     //valid Input
                     if (b == '.')

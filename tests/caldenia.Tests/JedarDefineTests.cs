@@ -161,6 +161,9 @@ namespace caldenia.Tests
             Form box = CloseModal(f => f.GetType().Name == "MessageBoxForm", () => area.Text = "5a");
             Assert.Equal("خطا!", box.Text);
             Assert.DoesNotContain("a", area.Text);
+            // so is a digit of the Persian keyboard, which the number conversion does not take
+            Assert.NotNull(CloseModal(f => f.GetType().Name == "MessageBoxForm", () => area.Text = "۵"));
+            Assert.Equal("", area.Text);
             Call(page, "txtJedarA_Leave", area, EventArgs.Empty);
             // a lone "." (the start of ".5") is not filled in: leaving the box does not throw
             area.Text = ".";
