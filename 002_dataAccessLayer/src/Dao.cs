@@ -1036,7 +1036,7 @@ namespace dataAccessLayer
 				}
 				rd.Close();
 			}
-			acc.closeConnection();
+			con.Close();
 			return arr;
 		}
 
@@ -2851,7 +2851,9 @@ namespace dataAccessLayer
 				{
 					retVal=true;
 				}
+				rd.Close();
 			}
+			clac.closeConnection();
 			return retVal;
 		}
 
@@ -3165,6 +3167,10 @@ namespace dataAccessLayer
 			{
 				return 0;
 			}
+			finally
+			{
+				con.Close();
+			}
 			return 0;
 		}
 
@@ -3347,10 +3353,10 @@ namespace dataAccessLayer
 									"                                      FROM [Projects] IN '"+
 									sqlText(Path)+"' where ID="+id;
 								acc.runQuery(transQ);
-								acc.closeConnection();
 							}
 							rd2.Close();
 						}
+						acc.closeConnection();
 					}
 					else
 					{
@@ -3420,6 +3426,7 @@ namespace dataAccessLayer
 					rd.Close();
 				}
 			}
+			con.Close();
 		}
 
 		/// <summary>
@@ -3711,7 +3718,9 @@ namespace dataAccessLayer
 
 					}
 				}
+				rd.Close();
 			}
+			acc.closeConnection();
 		}
 
 		/// <summary>
@@ -3815,6 +3824,7 @@ namespace dataAccessLayer
 				}
 				rd.Close();
 			}
+			acc.closeConnection();
 		}
 
 

@@ -6,7 +6,8 @@ namespace dataAccessLayer
 {
     /// <summary>
     /// Shares one connection across callers; getData and the one-argument runQuery and runCommand
-    /// all expect openConnection to have been called first.
+    /// all expect openConnection to have been called first. A failed open, runQuery or runCommand
+    /// reaches the caller (a failed statement closes mycon first); a failed getData returns null.
     /// </summary>
     public class clsdataAccess
     {
@@ -19,10 +20,7 @@ namespace dataAccessLayer
 
         public void openConnection()
         {
-            // A failed open is swallowed, so later calls fail instead and those failures are
-            // swallowed too.
-            try { mycon.Open(); }
-            catch (Exception ex) { string i = ex.ToString(); }
+            mycon.Open();
         }
 
         public void closeConnection()
@@ -71,7 +69,7 @@ namespace dataAccessLayer
                 olSelect.Connection = mycon;
                 olSelect.ExecuteNonQuery();
             }
-            catch (Exception ex) { string i = ex.ToString(); }
+            catch { mycon.Close(); throw; }
         }
 
         public void runQuery(string query, OleDbConnection con)
@@ -80,10 +78,10 @@ namespace dataAccessLayer
             olSelect.CommandText = query;
             olSelect.Connection = con;
             // Unlike the other methods, this one opens and closes the given connection itself, so
-            // it must arrive closed, and exceptions reach the caller.
+            // it must arrive closed; it is closed again when the statement fails.
             con.Open();
-            olSelect.ExecuteNonQuery();
-            con.Close();
+            try { olSelect.ExecuteNonQuery(); }
+            finally { con.Close(); }
         }
 
         public void runCommand(OleDbCommand olCommand)
@@ -94,7 +92,7 @@ namespace dataAccessLayer
                 olCommand.Connection = mycon;
                 olCommand.ExecuteNonQuery();
             }
-            catch (Exception ex) { string i = ex.ToString(); }
+            catch { mycon.Close(); throw; }
         }
     }
 }

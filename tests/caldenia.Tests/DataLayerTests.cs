@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,6 +72,27 @@ namespace caldenia.Tests
                 Assert.Contains("/", s.Dec);
             TreeNode material = root.Nodes[0].Nodes[0];
             Assert.Equal(((StuffDto)root.Nodes[0].Tag).ID, ((StuffDto)material.Tag).ParentId);
+        }
+
+        [Fact]
+        public void FailedOpenOrWriteReachesTheCallerAndLeavesNoConnectionOpen()
+        {
+            clsdataAccess acc = new clsdataAccess();
+            string noName = "insert into cities (City_Name) values (null)";
+            acc.openConnection();
+            Assert.ThrowsAny<Exception>(() => acc.runQuery(noName));
+            Assert.Equal(ConnectionState.Closed, acc.mycon.State);
+            acc.openConnection();
+            acc.olParamCommand.CommandText = noName;
+            Assert.ThrowsAny<Exception>(() => acc.runCommand(acc.olParamCommand));
+            Assert.Equal(ConnectionState.Closed, acc.mycon.State);
+            // the two-argument runQuery opens the connection itself and closes it again
+            Assert.ThrowsAny<Exception>(() => acc.runQuery(noName, acc.mycon));
+            Assert.Equal(ConnectionState.Closed, acc.mycon.State);
+            acc.runQuery("delete from LightPath", acc.mycon);
+
+            File.Delete(Path.Combine(Dir, "mabnaM19.mdb"));
+            Assert.ThrowsAny<Exception>(() => acc.openConnection());
         }
 
         [Fact]
