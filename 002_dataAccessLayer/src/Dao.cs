@@ -3537,7 +3537,7 @@ namespace dataAccessLayer
 			acc.openConnection();
 			acc.runQuery(query);
 			acc.closeConnection();
-			query="select ID,MadeOf,SeptumGroup from Septums where ProjectId="+prjId;
+			query="select ID,MadeOf,SeptumGroup from Septums where ProjectId="+prjId+" and ParentId="+parentId;
 			acc.openConnection();
 			rd=acc.getData(query);
 			if(rd!=null)
@@ -3562,8 +3562,8 @@ namespace dataAccessLayer
 						string chekForStuff="select ID,[Name] from Stuff where [Name]='"+sqlText(stufName)+"'";
 						OleDbDataReader red=acc.getData(chekForStuff);
 						// A material is matched by name. If no match exists and the source marks
-						// it new, it is copied with a fresh ID from newStuff and the staged layers
-						// are pointed at that ID.
+						// it new, it is copied with a fresh ID from newStuff and the staged layer
+						// is pointed at that ID.
 						if(red==null || !red.Read())
 						{
 							string stuffQ="select ID from Stuff in '"+sqlText(path)+"' where ID="+stufId+" and is_new=true";
@@ -3575,7 +3575,7 @@ namespace dataAccessLayer
 								stuffInt=stuffid;
 								q="insert into Stuff (ID,Name,RO,Landa,ParentId,IsIso,Thickness,MinThickness,MaxThickness,IsEqual,is_new) select "+stuffid+" ,Name,RO,Landa,ParentId,IsIso,Thickness,MinThickness,MaxThickness,IsEqual,is_new from Stuff in '"+sqlText(path)+"' where ID="+stufId;
 								acc.runQuery(q);
-								q="update Septums set MadeOf='"+stuffid+"' where MadeOf='"+stufId+"'";
+								q="update Septums set MadeOf='"+stuffid+"' where ID="+rd[0];
 								acc.runQuery(q);
 								rS.Close();
 							}
@@ -3608,9 +3608,13 @@ namespace dataAccessLayer
 				}
 				rd.Close();
 			}
-			// Removes the staged layers, which are the Septums rows whose ParentId is the new wall
-			// ID.
-			deleteSeptum(parentId);
+			// Removes the staged layers, which are this project's Septums rows whose ParentId is the
+			// new wall ID (a Septums row whose own ID equals it is another element).
+			OleDbCommand cmd=new OleDbCommand();
+			cmd.CommandText="delete from Septums where ParentId=@parentId and ProjectId=@prjId";
+			cmd.Parameters.Add("@parentId", OleDbType.Integer).Value=parentId;
+			cmd.Parameters.Add("@prjId", OleDbType.Integer).Value=prjId;
+			acc.runCommand(cmd);
 			acc.closeConnection();
 		}
 
@@ -3778,7 +3782,7 @@ namespace dataAccessLayer
 			acc.openConnection();
 			acc.runQuery(query);
 			acc.closeConnection();
-			string sQ="select MadeOf from inertiaSeptum where ParentId<>0 and ProjectId="+prjId;
+			string sQ="select MadeOf,ID from inertiaSeptum where ParentId="+parentId+" and ProjectId="+prjId;
 			acc.openConnection();
 			rd=acc.getData(sQ);
 			if(rd!=null)
@@ -3807,7 +3811,7 @@ namespace dataAccessLayer
 									newStuffId=stuffid;
 									q="insert into Stuff (ID,Name,RO,Landa,ParentId,IsIso,Thickness,MinThickness,MaxThickness,IsEqual,is_new) select "+stuffid+" ,Name,RO,Landa,ParentId,IsIso,Thickness,MinThickness,MaxThickness,IsEqual,is_new from Stuff in '"+sqlText(path)+"' where ID="+stufId;
 									acc.runQuery(q);
-									q="update inertiaSeptum set MadeOf='"+stuffid+"' where MadeOf='"+stufId+"'";
+									q="update inertiaSeptum set MadeOf='"+stuffid+"' where ID="+rd[1];
 									acc.runQuery(q);
 								}
 								rS.Close();
@@ -3818,6 +3822,12 @@ namespace dataAccessLayer
 						{
 							newStuffId=Convert.ToInt32(red[0]);
 							red.Close();
+							// The layer takes the ID of the local material of that name.
+							OleDbCommand cmd=new OleDbCommand();
+							cmd.CommandText="update inertiaSeptum set MadeOf=@madeOf where ID=@id";
+							cmd.Parameters.Add("@madeOf", OleDbType.VarChar).Value=newStuffId.ToString();
+							cmd.Parameters.Add("@id", OleDbType.Integer).Value=Convert.ToInt32(rd[1]);
+							acc.runCommand(cmd);
 						}
 						read.Close();
 					}

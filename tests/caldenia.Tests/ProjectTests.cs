@@ -290,6 +290,9 @@ namespace caldenia.Tests
             int wall = Element("دیوار", 0, "15");
             Element("آجر کاربر", 0, "0", "255", "200", wall);
             Element("پنجره", 3, "4", "پنجره کاربر", "12");
+            dao.InertiaSeptums(id.ToString(), "دیوار اینرسی", "0", "0", "15", "", "", "False", "0", "False", "", "", "0", "False", 1, false, 0);
+            string iw = dao.loadJedarsInertia(id).Cast<elementGroupNodeDto>().Single().ID.ToString();
+            dao.InertiaSeptums(id.ToString(), "آجر کاربر", "0", "0", "0", "255", "200", "False", iw, "False", "", "", "0", "False", 1, false, 0);
             Assert.True(m.saveProject());
             string file = Path.Combine(Dir, "export-main.mdb");
             m.startPage.exportProject(id, file);
@@ -298,17 +301,26 @@ namespace caldenia.Tests
             dao.delStuff(255);
             dao.delCity(cityId);
             windows.delNewWin(dao.fetchNewWin("پنجره کاربر").ID);
+            // the imported material then gets another ID (256) than in the file
+            new addStufFacade().add("مصالح محلی", "900", "0.3", "", "100", "", "", false, false);
+            // another project's element whose Septums ID is the one the imported wall gets in MainSeptums
+            int other = NewProject("محلی");
+            int kept = Element("دیوار محلی", 0, "5");
 
             Assert.Null(m.startPage.importProjects(file));
-            projectDto p = dao.loadAllProjects().Cast<projectDto>().Single();
+            projectDto p = dao.loadAllProjects().Cast<projectDto>().Single(x => x.ID != other);
             Assert.Equal("صادراتی", p.Name);
             Assert.Equal("شهر کاربر", dao.findCity(p.City_ID).Name);
-            Assert.Equal("صادراتی", Find<ListView>(m.startPage, "lvProjects").Items[0].Text);
+            Assert.Equal("صادراتی", Find<ListView>(m.startPage, "lvProjects").Items[1].Text);
+            Assert.Equal(kept, dao.loadMainWalls(p.ID).Cast<elementGroupNodeDto>().Single(j => j.Name == "دیوار").ID);
+            Assert.Equal(kept, dao.loadJedars(other).Cast<elementGroupNodeDto>().Single().ID);
             m.openProject(p.ID);
             elementGroupNodeDto w = dao.loadJedars(p.ID).Cast<elementGroupNodeDto>().Single(j => j.Name == "دیوار");
             Assert.Equal(2.8f, dao.fetchNewWin("پنجره کاربر").u);
             elementGroupNodeDto layer = dao.getlayers(w.ID, false).Cast<elementGroupNodeDto>().Single();
             Assert.Equal("آجر کاربر", dao.getStuff(layer.MadeOf).Dec);
+            int iwNew = dao.loadJedarsInertia(p.ID).Cast<elementGroupNodeDto>().Single().ID;
+            Assert.Equal("آجر کاربر", dao.getStuff(((elementGroupNodeDto)dao.getlayers(iwNew, true)[0]).MadeOf).Dec);
             // a name already taken is refused, and a file that is no project file is rejected
             Assert.Contains("صادراتی", m.startPage.importProjects(file));
             string text = Path.Combine(Dir, "not-a-project.mdb");
