@@ -830,11 +830,11 @@ namespace dataAccessLayer
 		{
 			string query="";
 			// septumGroup, septumType, area and hasCurtain must pass sqlLiteral. periphery is
-			// written with float.ToString in the current culture.
+			// written with float.ToString in the invariant culture.
 			if(inertia)
-				query="update inertiaSeptum set NodeText='"+sqlText(Name)+"',SeptumGroup="+sqlLiteral(septumGroup)+",SeptumType="+sqlLiteral(septumType)+",Area="+sqlLiteral(area)+",MadeOf='"+sqlText(madeOf)+"',Thickness='"+sqlText(thickness)+"',HasCurtain="+sqlLiteral(hasCurtain)+", InnerAir='"+GlobalVar.innerAir+"',OuterAir='"+GlobalVar.outerAir+"' ,isControl="+isControled.ToString()+" ,periphery="+perph+" where ID="+id;
+				query="update inertiaSeptum set NodeText='"+sqlText(Name)+"',SeptumGroup="+sqlLiteral(septumGroup)+",SeptumType="+sqlLiteral(septumType)+",Area="+sqlLiteral(area)+",MadeOf='"+sqlText(madeOf)+"',Thickness='"+sqlText(thickness)+"',HasCurtain="+sqlLiteral(hasCurtain)+", InnerAir='"+GlobalVar.innerAir+"',OuterAir='"+GlobalVar.outerAir+"' ,isControl="+isControled.ToString()+" ,periphery="+perph.ToString(CultureInfo.InvariantCulture)+" where ID="+id;
 			else
-				query="update Septums set NodeText='"+sqlText(Name)+"',SeptumGroup="+sqlLiteral(septumGroup)+",SeptumType="+sqlLiteral(septumType)+",Area="+sqlLiteral(area)+",MadeOf='"+sqlText(madeOf)+"',Thickness='"+sqlText(thickness)+"',HasCurtain="+sqlLiteral(hasCurtain)+", InnerAir='"+GlobalVar.innerAir+"',OuterAir='"+GlobalVar.outerAir+"' , GlassArea="+glassArea.ToString()+" , RG="+rg.ToString()+" , FrameArea="+frameArea.ToString()+" where ID="+id;
+				query="update Septums set NodeText='"+sqlText(Name)+"',SeptumGroup="+sqlLiteral(septumGroup)+",SeptumType="+sqlLiteral(septumType)+",Area="+sqlLiteral(area)+",MadeOf='"+sqlText(madeOf)+"',Thickness='"+sqlText(thickness)+"',HasCurtain="+sqlLiteral(hasCurtain)+", InnerAir='"+GlobalVar.innerAir+"',OuterAir='"+GlobalVar.outerAir+"' , GlassArea="+glassArea.ToString(CultureInfo.InvariantCulture)+" , RG="+rg.ToString(CultureInfo.InvariantCulture)+" , FrameArea="+frameArea.ToString(CultureInfo.InvariantCulture)+" where ID="+id;
 			clsdataAccess acc=new clsdataAccess();
 			acc.openConnection();
 			acc.runQuery(query);
@@ -1632,7 +1632,7 @@ namespace dataAccessLayer
 		/// <param name="ProjectId">شماره پروژه</param>
 		public void insertSunIndex(double sunInd,int ProjectId)
 		{
-			string query="update Projects set SunIndex="+sunInd.ToString()
+			string query="update Projects set SunIndex="+sunInd.ToString(CultureInfo.InvariantCulture)
 				+" where ID="+ProjectId;
 			clsdataAccess acc=new clsdataAccess();
 			acc.openConnection();
@@ -2392,9 +2392,9 @@ namespace dataAccessLayer
 		public void updateStuff(int ID,string Desc,float Ro,float landa
 			,int ParentId,float R,bool inso,float thick,float minT,float maxT,bool insoEq)
 		{
-			string query="update Stuff set Name='"+sqlText(Desc)+"', RO="+Ro.ToString()+", Landa="+landa.ToString() 
-				+", IsIso="+inso.ToString()+", Thickness="+thick.ToString()+", MinThickness="+minT.ToString()
-				+", MaxThickness="+maxT.ToString()+" ,IsEqual="+insoEq.ToString()+" where ID="+ID;
+			string query="update Stuff set Name='"+sqlText(Desc)+"', RO="+Ro.ToString(CultureInfo.InvariantCulture)+", Landa="+landa.ToString(CultureInfo.InvariantCulture) 
+				+", IsIso="+inso.ToString()+", Thickness="+thick.ToString(CultureInfo.InvariantCulture)+", MinThickness="+minT.ToString(CultureInfo.InvariantCulture)
+				+", MaxThickness="+maxT.ToString(CultureInfo.InvariantCulture)+" ,IsEqual="+insoEq.ToString()+" where ID="+ID;
 			clsdataAccess clac=new clsdataAccess();
 			clac.openConnection();
 			clac.runQuery(query);
@@ -4038,11 +4038,11 @@ namespace dataAccessLayer
 			string query="";
 			if(addEdit)
 				query="insert into WindowType (Name,Diameter,glassType,profil,angle,u,isNew) values('" +
-					sqlText(adto.name)+"',"+adto.Thick+","+adto.glassType+",'"+sqlText(adto.profil)+"',"+adto.angle+","+adto.u+",1)";
+					sqlText(adto.name)+"',"+adto.Thick.ToString(CultureInfo.InvariantCulture)+","+adto.glassType+",'"+sqlText(adto.profil)+"',"+adto.angle+","+adto.u.ToString(CultureInfo.InvariantCulture)+",1)";
 			else
 				query="update WindowType set Name='"+sqlText(adto.name)+"', glassType="
-					+adto.glassType+", Diameter="+adto.Thick+",profil='"+sqlText(adto.profil)
-					+"' , angle="+adto.angle+" , u="+adto.u+" where ID="+adto.ID;
+					+adto.glassType+", Diameter="+adto.Thick.ToString(CultureInfo.InvariantCulture)+",profil='"+sqlText(adto.profil)
+					+"' , angle="+adto.angle+" , u="+adto.u.ToString(CultureInfo.InvariantCulture)+" where ID="+adto.ID;
 			clsdataAccess acc=new clsdataAccess();
 			acc.openConnection();
 			acc.runQuery(query);
@@ -4189,11 +4189,11 @@ namespace dataAccessLayer
 			string query="";
 			if(addEdit)
 				query=" insert into DoorType ([Desc],CanOut,DoorTyp,material,glassTyp,around,u,isNew) values ('" +
-					sqlText(adto.Desc)+"',"+canOut+","+adto.DoorTyp+",'"+sqlText(adto.material)+"',"+adto.glassTyp+","+adto.around+","+adto.u+",true)";
+					sqlText(adto.Desc)+"',"+canOut+","+adto.DoorTyp+",'"+sqlText(adto.material)+"',"+adto.glassTyp+","+adto.around+","+adto.u.ToString(CultureInfo.InvariantCulture)+",true)";
 			else
 				query=" update DoorType set [Desc]='"+sqlText(adto.Desc)+"',CanOut="+canOut
 					+", DoorTyp="+adto.DoorTyp+",material='"+sqlText(adto.material)+"', glassTyp="
-					+adto.glassTyp+" , around="+adto.around+" , u="+adto.u+" where ID="+adto.ID;
+					+adto.glassTyp+" , around="+adto.around+" , u="+adto.u.ToString(CultureInfo.InvariantCulture)+" where ID="+adto.ID;
 			clsdataAccess acc=new clsdataAccess();
 			acc.openConnection();
 			acc.runQuery(query);

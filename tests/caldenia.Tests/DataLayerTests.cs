@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using commonlayer;
 using dataAccessLayer;
@@ -47,6 +49,12 @@ namespace caldenia.Tests
             dao.updateStuff(id, "my block", 1200f, 0.5f, 254, 0f, false, 150f, 100f, 300f, false);
             Assert.Equal(0, dao.fetchStuff("my brick"));
             Assert.Equal(0.5f, dao.getStuff(id.ToString()).Landa);
+            // under the Persian culture 0.45 reads "0/45", which SQL takes for a division
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fa-IR");
+            try { dao.updateStuff(id, "my block", 1200f, 0.45f, 254, 0f, false, 150f, 100f, 300f, false); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(0.45f, dao.getStuff(id.ToString()).Landa);
 
             int pid = NewProject("p");
             int wall = Element("wall", 0, "10");
