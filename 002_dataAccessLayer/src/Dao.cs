@@ -1436,7 +1436,6 @@ namespace dataAccessLayer
                 if (dto.Dec != "")
                     if (dto.ParentId == id)
                     {
-                        text = dto.Dec;
                         if (id == 0)
                         {
                             text = dto.Dec;
@@ -3127,7 +3126,7 @@ namespace dataAccessLayer
 					dto.IsPeripheral = Convert.ToBoolean(rd[14]);
 					if(rd[15]!=System.DBNull.Value)
 						dto.Radif = Convert.ToInt32(rd[15]);
-					dto.Controled = Convert.ToBoolean(rd[16]);
+					dto.FromInertia = Convert.ToBoolean(rd[16]);
 					arr.Add(dto);
 				}
 				rd.Close();

@@ -80,6 +80,12 @@ namespace caldenia.Tests
                 Assert.Contains("/", s.Dec);
             TreeNode material = root.Nodes[0].Nodes[0];
             Assert.Equal(((StuffDto)root.Nodes[0].Tag).ID, ((StuffDto)material.Tag).ParentId);
+
+            // the list built for one category joins it to each of its materials
+            GlobalVar.stuffarr.Clear();
+            dao.buildStuffList("", 0);
+            dao.buildStuffList("مصالح بنایی", 1);
+            Assert.Contains(GlobalVar.stuffarr.Cast<StuffDto>(), s => s.Dec == "مصالح بنایی/آجر فشاری");
         }
 
         [Fact]
