@@ -110,8 +110,8 @@ namespace caldenia
             e.windowDec.Checked = false;
             p.HasDec88 = dec88;
             p.HasTakJedar = takJedar;
-            e.chkInersi.SelectedIndex = -1;
-            e.chkInersi.SelectedIndex = Math.Max(0, e.chkInersi.Items.IndexOf(inertia));
+            e.comboInertia.SelectedIndex = -1;
+            e.comboInertia.SelectedIndex = Math.Max(0, e.comboInertia.Items.IndexOf(inertia));
             e.chk7.Checked = dec7;
             e.ComboEnConType.SelectedIndex = -1;
             e.ComboEnConType.SelectedIndex = enCons == "غیر برقی" ? 1 : 0;
@@ -165,7 +165,7 @@ namespace caldenia
             Dao dao = new Dao();
             dao.insertBEnergyCons(GlobalVar.groupNumber.ToString(), e.ComboEnConType.Text, e.comboBuildingType.Text,
                 e.comboEn.SelectedIndex < 0 ? null : e.comboEn.Text, e.isoWayCombo.Text, e.ventilationChk.Checked,
-                e.dec88.Checked, e.takJedar.Checked, e.chk7.Checked, e.chkInersi.Text, id.ToString());
+                e.dec88.Checked, e.takJedar.Checked, e.chk7.Checked, e.comboInertia.Text, id.ToString());
             sunIndexPage.save();
             dao.deleteAllWalls(id);
             foreach (elementGroupNodeDto w in dao.loadJedars(id))

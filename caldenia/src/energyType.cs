@@ -49,7 +49,7 @@ namespace caldenia
         /// the Dao result order must match the row order built in InitializeComponent.
         /// </summary>
         private ArrayList coeffArr = new ArrayList();
-        public ComboBox chkInersi;
+        public ComboBox comboInertia;
         public CheckBox chk7;
         private PictureBox pictureBox1;
         private Label label4;
@@ -141,9 +141,9 @@ namespace caldenia
                         this.isoWayCombo.SelectedIndex = 0;
                         // Non-residential: the second usage option is offered only when inertia is
                         // not index 2 and chk7 is unchecked. In every other case usage is forced
-                        // to the first option. chkInersi_SelectedIndexChanged and
+                        // to the first option. comboInertia_SelectedIndexChanged and
                         // chk7_CheckedChanged apply the same rule.
-                        if (this.chkInersi.SelectedIndex != 2 && !this.chk7.Checked)
+                        if (this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                         {
                             this.comboEn.Items.Clear();
                             this.comboEn.Items.Add("مداوم");
@@ -155,7 +155,7 @@ namespace caldenia
                             this.label3.Enabled = true;
                             this.comboEn.Enabled = true;
                         }
-                        if (this.chkInersi.SelectedIndex == 2 || this.chk7.Checked)
+                        if (this.comboInertia.SelectedIndex == 2 || this.chk7.Checked)
                         {
                             this.comboEn.Items.Clear();
                             this.comboEn.Items.Add("مداوم");
@@ -314,7 +314,7 @@ namespace caldenia
 	    {
 			if(GlobalVar.selectedPrj == null)
 			{
-				this.chkInersi.SelectedIndex = 0;
+				this.comboInertia.SelectedIndex = 0;
                 ventilationChk.Visible = false;
 				ventilationChk.Checked = false;
 				windowDec.Visible = false;
@@ -636,19 +636,19 @@ namespace caldenia
         /// type, and index 1 is chosen only when it exists. The text is saved in the project, or in
         /// GlobalVar.inertiaGrp when no project is open.
         /// </summary>
-        private void chkInersi_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboInertia_SelectedIndexChanged(object sender, EventArgs e)
         {
             
             if (GlobalVar.usageField != "مسکونی")
             {
-                if (this.chkInersi.SelectedIndex == 2)
+                if (this.comboInertia.SelectedIndex == 2)
                 {
                     this.comboEn.Items.Clear();
                     this.comboEn.Items.Add("مداوم");
                     this.comboEn.SelectedIndex = 0;
                     this.comboEn.Enabled = false;
                 }
-                else if (GlobalVar.usageField != "مسکونی" && this.chkInersi.SelectedIndex != 2 && !this.chk7.Checked)
+                else if (GlobalVar.usageField != "مسکونی" && this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                 {
                     this.comboEn.Items.Clear();
                     this.comboEn.Items.Add("مداوم");
@@ -663,11 +663,11 @@ namespace caldenia
             }
             if (GlobalVar.selectedPrj != null)
             {
-                GlobalVar.selectedPrj.InertiaGroup = this.chkInersi.Text;
+                GlobalVar.selectedPrj.InertiaGroup = this.comboInertia.Text;
             }
             else
-                GlobalVar.inertiaGrp = this.chkInersi.Text;
-            GlobalVar.inertiaEnabled = this.chkInersi.Enabled;
+                GlobalVar.inertiaGrp = this.comboInertia.Text;
+            GlobalVar.inertiaEnabled = this.comboInertia.Enabled;
         }
 
         /// <summary>
@@ -686,7 +686,7 @@ namespace caldenia
                     this.comboEn.SelectedIndex = 0;
                     this.comboEn.Enabled = false;
                 }
-                else if (GlobalVar.usageField != "مسکونی" && this.chkInersi.SelectedIndex != 2 && !this.chk7.Checked)
+                else if (GlobalVar.usageField != "مسکونی" && this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                 {
                     this.comboEn.Items.Clear();
                     this.comboEn.Items.Add("مداوم");
@@ -822,7 +822,7 @@ namespace caldenia
             this.bTypeHelp = new PictureBox();
             this.label4 = new Label();
             this.pictureBox1 = new PictureBox();
-            this.chkInersi = new ComboBox();
+            this.comboInertia = new ComboBox();
             this.calBtn = new Button();
             this.label9 = new Label();
             this.chk7 = new CheckBox();
@@ -896,7 +896,7 @@ namespace caldenia
             this.splitContainer1.Panel1.Controls.Add(this.bTypeHelp);
             this.splitContainer1.Panel1.Controls.Add(this.label4);
             this.splitContainer1.Panel1.Controls.Add(this.pictureBox1);
-            this.splitContainer1.Panel1.Controls.Add(this.chkInersi);
+            this.splitContainer1.Panel1.Controls.Add(this.comboInertia);
             this.splitContainer1.Panel1.Controls.Add(this.calBtn);
             this.splitContainer1.Panel1.Controls.Add(this.label9);
             this.splitContainer1.Panel1.Controls.Add(this.chk7);
@@ -1054,20 +1054,20 @@ namespace caldenia
             this.pictureBox1.TabIndex = 66;
             this.pictureBox1.TabStop = false;
             // 
-            // chkInersi
+            // comboInertia
             // 
-            this.chkInersi.Anchor = AnchorStyles.Top;
-            this.chkInersi.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.chkInersi.FormattingEnabled = true;
-            this.chkInersi.Items.AddRange(new object[] {
+            this.comboInertia.Anchor = AnchorStyles.Top;
+            this.comboInertia.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboInertia.FormattingEnabled = true;
+            this.comboInertia.Items.AddRange(new object[] {
             "کم",
             "متوسط",
             "زیاد"});
-            this.chkInersi.Location = new Point(301, 130);
-            this.chkInersi.Name = "chkInersi";
-            this.chkInersi.Size = new Size(91, 24);
-            this.chkInersi.TabIndex = 65;
-            this.chkInersi.SelectedIndexChanged += new EventHandler(this.chkInersi_SelectedIndexChanged);
+            this.comboInertia.Location = new Point(301, 130);
+            this.comboInertia.Name = "comboInertia";
+            this.comboInertia.Size = new Size(91, 24);
+            this.comboInertia.TabIndex = 65;
+            this.comboInertia.SelectedIndexChanged += new EventHandler(this.comboInertia_SelectedIndexChanged);
             // 
             // calBtn
             // 

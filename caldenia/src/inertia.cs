@@ -191,8 +191,8 @@ namespace caldenia
             lblResult.Text = g;
             // the energy page's handler records the choice
             energyType et = (energyType)((MainForm)Owner).panel2.Controls[3];
-            if (et.chkInersi.Items.IndexOf(g) >= 0)
-                et.chkInersi.SelectedIndex = et.chkInersi.Items.IndexOf(g);
+            if (et.comboInertia.Items.IndexOf(g) >= 0)
+                et.comboInertia.SelectedIndex = et.comboInertia.Items.IndexOf(g);
         }
 
         private void btnReport_Click(object sender, EventArgs e)

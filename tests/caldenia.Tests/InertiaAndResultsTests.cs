@@ -68,7 +68,7 @@ namespace caldenia.Tests
             string cls = new Calculation().thermalInertia(GlobalVar.projectId, GlobalVar.usefullA, true);
             Assert.Equal("متوسط", cls);
             Assert.Equal(cls, Get<Label>(f, "lblResult").Text);
-            Assert.Equal(cls, mf.energyPage.chkInersi.Text);
+            Assert.Equal(cls, mf.energyPage.comboInertia.Text);
             Assert.Equal(cls, GlobalVar.selectedPrj.InertiaGroup);
         }
 
@@ -83,13 +83,13 @@ namespace caldenia.Tests
             Get<TextBox>(f, "txtArea").Text = "300";
             Click(f, "btnSaveWall_Click");
             Click(f, "btnCalc_Click");
-            Assert.Equal("زیاد", mf.energyPage.chkInersi.Text);
+            Assert.Equal("زیاد", mf.energyPage.comboInertia.Text);
             // edit the layer: 50 mm concrete -> 60 kg/m2 x 300 / 100 = 180 -> "متوسط"
             f.jedarTree.SelectedNode = f.jedarTree.Nodes[0].Nodes[0].Nodes[0];
             Get<TextBox>(f, "txtThick").Text = "50";
             Click(f, "btnSaveLayer_Click");
             Click(f, "btnCalc_Click");
-            Assert.Equal("متوسط", mf.energyPage.chkInersi.Text);
+            Assert.Equal("متوسط", mf.energyPage.comboInertia.Text);
             Assert.Single(dao.loadJedarsInertia(GlobalVar.projectId));
             int wid = ((elementGroupNodeDto)f.jedarTree.Nodes[0].Nodes[0].Tag).ID;
             Assert.Equal("50", ((elementGroupNodeDto)dao.getlayers(wid, true)[0]).Thickness);

@@ -90,7 +90,7 @@ namespace caldenia.Tests
             e.ComboEnConType.SelectedIndex = 1;
             e.comboBuildingType.SelectedIndex = 1;
             e.isoWayCombo.SelectedItem = "تجویزی";
-            e.chkInersi.SelectedItem = "متوسط";
+            e.comboInertia.SelectedItem = "متوسط";
             e.ventilationChk.Checked = true;
             Element("دیوار شمالی", 0, "12.5");
             Assert.True(m.saveProject());
@@ -109,7 +109,7 @@ namespace caldenia.Tests
             Assert.Equal("غیر برقی", e.ComboEnConType.Text);
             Assert.Equal("غیر ویلایی", e.comboBuildingType.Text);
             Assert.Equal("تجویزی", e.isoWayCombo.Text);
-            Assert.Equal("متوسط", e.chkInersi.Text);
+            Assert.Equal("متوسط", e.comboInertia.Text);
             Assert.True(e.ventilationChk.Checked);
             Assert.Equal("تجویزی", GlobalVar.isoWay);
             Assert.False(GlobalVar.isElecterical);
