@@ -117,8 +117,8 @@ namespace caldenia
             e.ComboEnConType.SelectedIndex = enCons == "غیر برقی" ? 1 : 0;
             e.comboBuildingType.SelectedIndex = -1;
             e.comboBuildingType.SelectedIndex = bType == "غیر ویلایی" ? 1 : 0;
-            if (e.comboEn.Enabled && stability == "منقطع" && e.comboEn.Items.Contains(stability))
-                e.comboEn.SelectedItem = stability;
+            if (e.comboStability.Enabled && stability == "منقطع" && e.comboStability.Items.Contains(stability))
+                e.comboStability.SelectedItem = stability;
             // the villa branch refills the emptied list for residential use only; other uses have the performance method alone
             if (e.isoWayCombo.Items.Count == 0 && GlobalVar.usageField != "مسکونی")
                 e.isoWayCombo.Items.Add("کارکردی");
@@ -164,7 +164,7 @@ namespace caldenia
             energyType e = energyPage;
             Dao dao = new Dao();
             dao.insertBEnergyCons(GlobalVar.groupNumber.ToString(), e.ComboEnConType.Text, e.comboBuildingType.Text,
-                e.comboEn.SelectedIndex < 0 ? null : e.comboEn.Text, e.isoWayCombo.Text, e.ventilationChk.Checked,
+                e.comboStability.SelectedIndex < 0 ? null : e.comboStability.Text, e.isoWayCombo.Text, e.ventilationChk.Checked,
                 e.dec88.Checked, e.takJedar.Checked, e.chk7.Checked, e.comboInertia.Text, id.ToString());
             sunIndexPage.save();
             dao.deleteAllWalls(id);

@@ -32,7 +32,7 @@ namespace caldenia
 		public Label lblBGroup;
 		public ComboBox ComboEnConType;
 	    public ComboBox comboBuildingType;
-        public ComboBox comboEn;
+        public ComboBox comboStability;
 		public Label label3;
         private Label label2;
 		private Label label1;
@@ -96,20 +96,20 @@ namespace caldenia
                                  (GlobalVar.selectedPrj == null && GlobalVar.isoWay == "تجویزی"))
                             this.isoWayCombo.SelectedIndex = 1;
                     }
-                    this.comboEn.Items.Clear();
-                    this.comboEn.Items.Add("مداوم");
-                    this.comboEn.SelectedIndex = 0;
-                    this.comboEn.Enabled = false;
+                    this.comboStability.Items.Clear();
+                    this.comboStability.Items.Add("مداوم");
+                    this.comboStability.SelectedIndex = 0;
+                    this.comboStability.Enabled = false;
                     this.isoWayCombo.Enabled = true;
                     break;
                 case "غیر ویلایی":
                     this.isVilla = false;
                     if (GlobalVar.usageField == "مسکونی")
                     {
-                        this.comboEn.Items.Clear();
-                        this.comboEn.Items.Add("مداوم");
-                        this.comboEn.SelectedIndex = 0;
-                        this.comboEn.Enabled = false;
+                        this.comboStability.Items.Clear();
+                        this.comboStability.Items.Add("مداوم");
+                        this.comboStability.SelectedIndex = 0;
+                        this.comboStability.Enabled = false;
                         // Residential non-villa buildings under 1000 of useful area may use either
                         // design method. At 1000 or more, only the first method is offered and the
                         // combo is locked.
@@ -145,23 +145,23 @@ namespace caldenia
                         // chk7_CheckedChanged apply the same rule.
                         if (this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                         {
-                            this.comboEn.Items.Clear();
-                            this.comboEn.Items.Add("مداوم");
-                            this.comboEn.Items.Add("منقطع");
+                            this.comboStability.Items.Clear();
+                            this.comboStability.Items.Add("مداوم");
+                            this.comboStability.Items.Add("منقطع");
                             if (GlobalVar.isContinuous)
-                                this.comboEn.SelectedIndex = 0;
+                                this.comboStability.SelectedIndex = 0;
                             else
-                                this.comboEn.SelectedIndex = 1;
+                                this.comboStability.SelectedIndex = 1;
                             this.label3.Enabled = true;
-                            this.comboEn.Enabled = true;
+                            this.comboStability.Enabled = true;
                         }
                         if (this.comboInertia.SelectedIndex == 2 || this.chk7.Checked)
                         {
-                            this.comboEn.Items.Clear();
-                            this.comboEn.Items.Add("مداوم");
-                            this.comboEn.SelectedIndex = 0;
+                            this.comboStability.Items.Clear();
+                            this.comboStability.Items.Add("مداوم");
+                            this.comboStability.SelectedIndex = 0;
                             this.label3.Enabled = true;
-                            this.comboEn.Enabled = false;
+                            this.comboStability.Enabled = false;
 
                         }
                         this.isoWayCombo.Enabled = false;
@@ -282,9 +282,9 @@ namespace caldenia
 	    /// Index 0 is the continuous usage option. The chosen text is saved as the project's
 	    /// Stability, and the coefficients are reloaded for the new pattern.
 	    /// </summary>
-	    private void comboEn_SelectedIndexChanged(object sender, EventArgs e)
+	    private void comboStability_SelectedIndexChanged(object sender, EventArgs e)
 	    {
-	        switch (this.comboEn.SelectedIndex)
+	        switch (this.comboStability.SelectedIndex)
 	        {
 	            case 0:
 	                this.isContinuoes = true;
@@ -294,7 +294,7 @@ namespace caldenia
 	                break;
 	        }
             GlobalVar.isContinuous = this.isContinuoes;
-            if (GlobalVar.selectedPrj != null) GlobalVar.selectedPrj.Stability = this.comboEn.Text;
+            if (GlobalVar.selectedPrj != null) GlobalVar.selectedPrj.Stability = this.comboStability.Text;
 			Dao dao = new Dao();
 			string gr = this.lblBGroup.Text;
 			this.coeffArr.Clear();
@@ -643,22 +643,22 @@ namespace caldenia
             {
                 if (this.comboInertia.SelectedIndex == 2)
                 {
-                    this.comboEn.Items.Clear();
-                    this.comboEn.Items.Add("مداوم");
-                    this.comboEn.SelectedIndex = 0;
-                    this.comboEn.Enabled = false;
+                    this.comboStability.Items.Clear();
+                    this.comboStability.Items.Add("مداوم");
+                    this.comboStability.SelectedIndex = 0;
+                    this.comboStability.Enabled = false;
                 }
                 else if (GlobalVar.usageField != "مسکونی" && this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                 {
-                    this.comboEn.Items.Clear();
-                    this.comboEn.Items.Add("مداوم");
+                    this.comboStability.Items.Clear();
+                    this.comboStability.Items.Add("مداوم");
                     if(this.comboBuildingType.Text == "غیر ویلایی")
-                        this.comboEn.Items.Add("منقطع");
+                        this.comboStability.Items.Add("منقطع");
                     if(GlobalVar.isContinuous)
-                        this.comboEn.SelectedIndex = 0;
-                    else if (!GlobalVar.isContinuous && this.comboEn.Items.Count==2)
-                        this.comboEn.SelectedIndex = 1;
-                    this.comboEn.Enabled = true;
+                        this.comboStability.SelectedIndex = 0;
+                    else if (!GlobalVar.isContinuous && this.comboStability.Items.Count==2)
+                        this.comboStability.SelectedIndex = 1;
+                    this.comboStability.Enabled = true;
                 }                
             }
             if (GlobalVar.selectedPrj != null)
@@ -681,19 +681,19 @@ namespace caldenia
             {
                 if (this.chk7.Checked)
                 {
-                    this.comboEn.Items.Clear();
-                    this.comboEn.Items.Add("مداوم");
-                    this.comboEn.SelectedIndex = 0;
-                    this.comboEn.Enabled = false;
+                    this.comboStability.Items.Clear();
+                    this.comboStability.Items.Add("مداوم");
+                    this.comboStability.SelectedIndex = 0;
+                    this.comboStability.Enabled = false;
                 }
                 else if (GlobalVar.usageField != "مسکونی" && this.comboInertia.SelectedIndex != 2 && !this.chk7.Checked)
                 {
-                    this.comboEn.Items.Clear();
-                    this.comboEn.Items.Add("مداوم");
+                    this.comboStability.Items.Clear();
+                    this.comboStability.Items.Add("مداوم");
                     if (this.comboBuildingType.Text == "غیر ویلایی")
-                        this.comboEn.Items.Add("منقطع");
-                    this.comboEn.SelectedIndex = 0;
-                    this.comboEn.Enabled = true;
+                        this.comboStability.Items.Add("منقطع");
+                    this.comboStability.SelectedIndex = 0;
+                    this.comboStability.Enabled = true;
                 }
             }
             if (GlobalVar.selectedPrj != null)
@@ -836,7 +836,7 @@ namespace caldenia
             this.lblBGroup = new Label();
             this.ComboEnConType = new ComboBox();
             this.comboBuildingType = new ComboBox();
-            this.comboEn = new ComboBox();
+            this.comboStability = new ComboBox();
             this.label3 = new Label();
             this.label2 = new Label();
             this.label1 = new Label();
@@ -910,7 +910,7 @@ namespace caldenia
             this.splitContainer1.Panel1.Controls.Add(this.lblBGroup);
             this.splitContainer1.Panel1.Controls.Add(this.ComboEnConType);
             this.splitContainer1.Panel1.Controls.Add(this.comboBuildingType);
-            this.splitContainer1.Panel1.Controls.Add(this.comboEn);
+            this.splitContainer1.Panel1.Controls.Add(this.comboStability);
             this.splitContainer1.Panel1.Controls.Add(this.label3);
             this.splitContainer1.Panel1.Controls.Add(this.label2);
             this.splitContainer1.Panel1.Controls.Add(this.label1);
@@ -1249,21 +1249,21 @@ namespace caldenia
             this.comboBuildingType.TabIndex = 48;
             this.comboBuildingType.SelectedIndexChanged += new EventHandler(this.comboBuildingType_SelectedIndexChanged);
             // 
-            // comboEn
+            // comboStability
             // 
-            this.comboEn.Anchor = AnchorStyles.Top;
-            this.comboEn.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.comboEn.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
-            this.comboEn.FormattingEnabled = true;
-            this.comboEn.Items.AddRange(new object[] {
+            this.comboStability.Anchor = AnchorStyles.Top;
+            this.comboStability.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboStability.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
+            this.comboStability.FormattingEnabled = true;
+            this.comboStability.Items.AddRange(new object[] {
             "مداوم",
             "منقطع"});
-            this.comboEn.Location = new Point(232, 159);
-            this.comboEn.Margin = new Padding(3, 4, 3, 4);
-            this.comboEn.Name = "comboEn";
-            this.comboEn.Size = new Size(160, 24);
-            this.comboEn.TabIndex = 49;
-            this.comboEn.SelectedIndexChanged += new EventHandler(this.comboEn_SelectedIndexChanged);
+            this.comboStability.Location = new Point(232, 159);
+            this.comboStability.Margin = new Padding(3, 4, 3, 4);
+            this.comboStability.Name = "comboStability";
+            this.comboStability.Size = new Size(160, 24);
+            this.comboStability.TabIndex = 49;
+            this.comboStability.SelectedIndexChanged += new EventHandler(this.comboStability_SelectedIndexChanged);
             // 
             // label3
             // 
