@@ -189,34 +189,34 @@ namespace caldenia
 	    }
 	    /// <summary>
 	    /// Writes the coefficient that matches the building group into column 1 of coeffList row
-	    /// count, and stores a jedarCoeffDto with that coefficient at GlobalVar.ajedar[count]. count must be below both
+	    /// <paramref name="row"/>, and stores a jedarCoeffDto with that coefficient at GlobalVar.ajedar[row]. row must be below both
 	    /// the row count of coeffList and the length of GlobalVar.ajedar. A group outside 1 to 4
 	    /// leaves the cell text unchanged but still stores the DTO, with the group 1 coefficient.
 	    /// </summary>
-	    private void setList(villaDto Villa, int count, int group)
+	    private void setList(villaDto Villa, int row, int group)
 		{
 			jedarCoeffDto jcd = new jedarCoeffDto();
 			jcd.Coeff = Villa.Group1;
-			jcd.Name = this.coeffList.Items[count].SubItems[0].Text;
+			jcd.Name = this.coeffList.Items[row].SubItems[0].Text;
 			switch(group)
 			{
 				case 1:
-					this.coeffList.Items[count].SubItems[1].Text = Villa.Group1.ToString();
+					this.coeffList.Items[row].SubItems[1].Text = Villa.Group1.ToString();
 					break;
 				case 2:
-					this.coeffList.Items[count].SubItems[1].Text = Villa.Group2.ToString();
+					this.coeffList.Items[row].SubItems[1].Text = Villa.Group2.ToString();
 					jcd.Coeff = Villa.Group2;
 					break;
 				case 3:
-					this.coeffList.Items[count].SubItems[1].Text = Villa.Group3.ToString();
+					this.coeffList.Items[row].SubItems[1].Text = Villa.Group3.ToString();
 					jcd.Coeff = Villa.Group3;
 					break;
 				case 4:
-					this.coeffList.Items[count].SubItems[1].Text = Villa.Group3.ToString();
+					this.coeffList.Items[row].SubItems[1].Text = Villa.Group3.ToString();
 					jcd.Coeff = Villa.Group3;
 					break;
 			}
-		GlobalVar.ajedar[count] = jcd;
+		GlobalVar.ajedar[row] = jcd;
 		}
 	    /// <summary>
 	    /// Index 0 is the first energy-type item, which sets isElecterical to true. The coefficient
