@@ -337,8 +337,7 @@ namespace caldenia
 	    }
 	    private string calculateInertia()
 		{
-			Calculation cal = new Calculation();
-            return (cal.thermalInertia(GlobalVar.projectId,GlobalVar.usefullA,true));
+            return new Calculation().thermalInertia(GlobalVar.projectId,GlobalVar.usefullA,true);
 		}
 		/// <summary>
 		/// Index 0 shows the reference heat-transfer coefficients (coeffList). Index 1 shows the
@@ -397,7 +396,7 @@ namespace caldenia
 			    // values than that list has rows (11).
 			    for (int i = 0; i < tc.Count; i++)
 				{
-					float r=0.0f;
+					float r;
                     if (this.isElecterical)
 					    r = (float)tc[i]*1.2F;
                     else
