@@ -405,7 +405,7 @@ namespace caldenia
             put(l, parent, text, x, y, 0, 0, a);
         }
 
-        // A help icon (ui.md 1.8).
+        // A help icon.
         private static void hlp(PictureBox pic, Control parent, int x, int y, AnchorStyles a, System.EventHandler click)
         {
             pic.BackgroundImage = global::m19.Resource1.help;
