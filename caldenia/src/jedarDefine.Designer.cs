@@ -86,7 +86,7 @@ namespace caldenia
             this.layerViewBtn = new Button();
             this.CoeffShowBtn = new Button();
             this.btnAddStuff = new Button();
-            this.newJedarUpBtn = new Button();
+            this.importInertiaBtn = new Button();
             this.newLayerUpBtn = new Button();
             this.tmpBtn = new Button();
             this.DelBtn = new Button();
@@ -152,7 +152,7 @@ namespace caldenia
             Control p = this.splitContainer2.Panel1;
             put(this.tmpBtn, p, "جدارهای پیش فرض", 158, 30, 104, 26, tl);
             hlp(this.tempHelp, p, 138, 35, tl, this.tempHelp_Click);
-            put(this.newJedarUpBtn, p, "ورود جدارهای اینرسی", 23, 30, 113, 26, tl);
+            put(this.importInertiaBtn, p, "ورود جدارهای اینرسی", 23, 30, 113, 26, tl);
             hlp(this.inertiaHelp, p, 2, 35, tl, this.inertiaHelp_Click);
             put(this.newLayerUpBtn, p, "لایه جدید", 158, 60, 104, 26, tl);
             put(this.DelBtn, p, "حذف", 23, 60, 113, 26, tl);
@@ -164,7 +164,7 @@ namespace caldenia
             this.winDefpx.BackgroundImageLayout = ImageLayout.Stretch;
             this.winDefpx.Cursor = Cursors.Hand;
             this.tmpBtn.Click += new System.EventHandler(this.tmpBtn_Click);
-            this.newJedarUpBtn.Click += new System.EventHandler(this.newJedarUpBtn_Click);
+            this.importInertiaBtn.Click += new System.EventHandler(this.importInertiaBtn_Click);
             this.newLayerUpBtn.Click += new System.EventHandler(this.newLayerUpBtn_Click);
             this.DelBtn.Click += new System.EventHandler(this.DelBtn_Click);
             this.CoeffShowBtn.Click += new System.EventHandler(this.CoeffShowBtn_Click);
@@ -491,7 +491,7 @@ namespace caldenia
         private Button layerViewBtn;
         private Button CoeffShowBtn;
         private Button btnAddStuff;
-        private Button newJedarUpBtn;
+        private Button importInertiaBtn;
         private Button newLayerUpBtn;
         private Button tmpBtn;
         private Button DelBtn;

@@ -231,7 +231,7 @@ namespace caldenia
         private void DelBtn_Click(object sender, EventArgs e)
         {
             Dao myDao = new Dao();
-            bool hasJedar = myDao.hasNoChild(GlobalVar.projectId, false);
+            bool emptyJedarExists = myDao.hasNoChild(GlobalVar.projectId, false);
             if (jedarTree.SelectedNode != null && jedarTree.SelectedNode != jedarTree.Nodes[0])
             {
                 string str = "آیا می خواهید " + jedarTree.SelectedNode.Text + " را حذف کنید؟ ";
@@ -264,10 +264,10 @@ namespace caldenia
                                 {
                                     if (parent.Nodes != null)
                                     {
-                                        // With hasJedar true a layer can be deleted only if its
-                                        // element keeps at least one other layer. With hasJedar
+                                        // With emptyJedarExists true a layer can be deleted only if its
+                                        // element keeps at least one other layer. With emptyJedarExists
                                         // false a single remaining layer may also be deleted.
-                                        if ((parent.Nodes.Count > 1 && hasJedar) || (parent.Nodes.Count >= 1 && !hasJedar))
+                                        if ((parent.Nodes.Count > 1 && emptyJedarExists) || (parent.Nodes.Count >= 1 && !emptyJedarExists))
                                         {
                                             delWall(aNode,index);
                                             disableEnableJedar(false);

@@ -169,7 +169,7 @@ namespace caldenia
 		}
 
 		#region moaref kardan jedar jadid
-		private void newJedarUpBtn_Click(object sender, System.EventArgs e)
+		private void importInertiaBtn_Click(object sender, System.EventArgs e)
 		{
 			Dao dao=new Dao();
 			// A new element cannot be added while any element in the project has no layers.
