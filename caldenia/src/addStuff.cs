@@ -217,9 +217,9 @@ namespace caldenia
             else if (e.ColumnIndex == 9 && id != 0) //Delete
             {
                 // A result of 1 means the material is used in projects, and deletion is refused.
-                Int32 va = af.checkSeptums(id);
+                Int32 used = af.checkSeptums(id);
                 String st = (String)dataGridView1.Rows[e.RowIndex].Cells[2].Value;
-                if (va == 1)
+                if (used == 1)
                 {
                     MessageBox.Show(st + " در چند پروژه استفاده شده است. ", "خطا!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
                 }
@@ -331,7 +331,7 @@ namespace caldenia
             else if (checker == 2 && str != "" && str != "." && Convert.ToSingle(str) != 0)
             {
                 lblLandaStar.Visible = false;
-                visibleInVisible();
+                updateGeneralStar();
             }
             else if (checker == 2 && str != "." && (str == "" || Convert.ToSingle(str) == 0))
             {
@@ -352,7 +352,7 @@ namespace caldenia
         /// A fixed thickness and a thickness range exclude each other. True enables the single
         /// thickness; false enables From/To. R is editable in both cases.
         /// </summary>
-        private void Enable(bool val)
+        private void enableSingleThick(bool val)
         {
             txtthick.Enabled = val;
             txtthicFrom.Enabled = !val;
@@ -368,10 +368,10 @@ namespace caldenia
             if (chkThick.Checked)
             {
                 // The other box is unchecked first. Its handler then calls disableEnable(false),
-                // and Enable(true) runs afterwards, so the enabled state set here is the one that
+                // and enableSingleThick(true) runs afterwards, so the enabled state set here is the one that
                 // stays.
                 chkThickFrom.Checked = false;
-                Enable(true);
+                enableSingleThick(true);
             }
             else if (!chkThick.Checked)
             {
@@ -384,9 +384,9 @@ namespace caldenia
             if (chkThickFrom.Checked)
             {
                 // Same order as in chkThick_CheckedChanged. Unchecking chkThick disables
-                // everything first, then Enable(false) opens the range fields.
+                // everything first, then enableSingleThick(false) opens the range fields.
                 chkThick.Checked = false;
-                Enable(false);
+                enableSingleThick(false);
             }
             if (!chkThickFrom.Checked)
             {
@@ -419,7 +419,7 @@ namespace caldenia
             else if (checker == 2 && str != "" && str != "." && Convert.ToSingle(str) != 0)
             {
                 lblRoStar.Visible = false;
-                visibleInVisible();
+                updateGeneralStar();
             }
             else if (checker == 2 && str != "." && (str == "" || Convert.ToSingle(str) == 0))
             {
@@ -517,7 +517,7 @@ namespace caldenia
                     // 50 / 1250 = 0.04. The result is written back rounded to 3 decimals.
                     float landa = Convert.ToSingle(th) / (float)(1000 * Convert.ToSingle(str));
                     txtLanda.Text = Math.Round(landa, 3).ToString();
-                    visibleInVisible();
+                    updateGeneralStar();
                 }
                 else if (checker == 2 && str != "." && (str == "" || Convert.ToSingle(str) == 0))
                 {
@@ -566,7 +566,7 @@ namespace caldenia
                         txtLanda.Text = Math.Round(landa, 3).ToString();
 
                     }
-                    visibleInVisible();
+                    updateGeneralStar();
                 }
                 else if (checker == 2 && str != "." && (str == "" || Convert.ToSingle(str) == 0))
                 {
@@ -660,7 +660,7 @@ namespace caldenia
                         float landa = Convert.ToSingle(txtthick.Text) / (float)(1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 2).ToString();
                     }
-                    visibleInVisible();
+                    updateGeneralStar();
                 }
                 else if (checker == 2 && (str == "" || str == "0"))
                 {
@@ -749,7 +749,7 @@ namespace caldenia
                         float landa = Convert.ToSingle(txtthick.Text) / (float)(1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 2).ToString();
                     }
-                    visibleInVisible();
+                    updateGeneralStar();
                 }
                 else if (checker == 2 && str == "0") // an empty box was turned into "0" above
                 {
@@ -763,7 +763,7 @@ namespace caldenia
         /// The general star depends only on name, density and lambda. The thickness and R stars do
         /// not affect it.
         /// </summary>
-        private void visibleInVisible()
+        private void updateGeneralStar()
         {
             if (lblNameStar.Visible == false && lblRoStar.Visible == false && lblLandaStar.Visible == false)
                 lblStar.Visible = false;
