@@ -468,8 +468,7 @@ namespace caldenia
                 else
                     if (chkRG.Checked && isNumber(txtRG.Text))
                     {
-                        Double glassA = Math.Round((double)((Convert.ToSingle(txtRG.Text)) * Convert.ToSingle(txtJedarA.Text)),2);
-                        txtGlassA.Text = glassA.ToString();
+                        txtGlassA.Text = Math.Round((double)((Convert.ToSingle(txtRG.Text)) * Convert.ToSingle(txtJedarA.Text)),2).ToString();
                     }
             }
             else

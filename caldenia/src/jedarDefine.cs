@@ -330,8 +330,7 @@ namespace caldenia
 				else
 					rLbl2.Location = new Point((floorPicBox.Width/2) + alayerX-5 ,pnlViewLayers.Height-37);
 				//set position for index
-				int num = i+1;
-				rLbl2.Text = num.ToString();
+				rLbl2.Text = (i+1).ToString();
 				pnlViewLayers.Controls.Add(rLbl2);
 			
 				// alayerX is the running left edge of the next layer box, so each layer sits flush
@@ -403,8 +402,7 @@ namespace caldenia
 				else
 					rLbl2.Location =new Point(floorPicBox.Width+30,(floorPicBox.Height/2) + alayerX-9);
 				//set position for index
-				int num = i+1;
-				rLbl2.Text = num.ToString();
+				rLbl2.Text = (i+1).ToString();
 				pnlViewLayers.Controls.Add(rLbl2);
 						
 				alayerX = alayerX + thk;
@@ -489,8 +487,7 @@ namespace caldenia
 				else
 					rLbl2.Location =new Point(floorPicBox.Width+30,(floorPicBox.Height/2) + alayerX-9);
 				//set position for index
-				int num = i+1;
-				rLbl2.Text = num.ToString();
+				rLbl2.Text = (i+1).ToString();
 				pnlViewLayers.Controls.Add(rLbl2);
 			
 				alayerX = alayerX + thk;
@@ -730,9 +727,7 @@ namespace caldenia
 			if(num == 0)
 				num = 1919;
 
-			Image img = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "walPic", "_" + num + ".wmf"));
-
-			return img;
+			return Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "walPic", "_" + num + ".wmf"));
 		}
 
 		private void putText(float x, float y, string s, Graphics gc)
