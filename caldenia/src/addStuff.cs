@@ -515,7 +515,7 @@ namespace caldenia
                     // Thickness is typed in mm, so it is multiplied down by 1000 into metres
                     // before dividing by R; lambda = d / R. For example, 50 mm with R = 1.25 gives
                     // 50 / 1250 = 0.04. The result is written back rounded to 3 decimals.
-                    float landa = Convert.ToSingle(th) / (float)(1000 * Convert.ToSingle(str));
+                    float landa = Convert.ToSingle(th) / (1000 * Convert.ToSingle(str));
                     txtLanda.Text = Math.Round(landa, 3).ToString();
                     updateGeneralStar();
                 }
@@ -562,7 +562,7 @@ namespace caldenia
                         // Same lambda derivation as in txtR_TextChanged, run from the thickness
                         // side. It only runs when R already holds a non-zero value, so the
                         // division never has a zero R.
-                        float landa = Convert.ToSingle(str) / (float)(1000 * Convert.ToSingle(txtR.Text));
+                        float landa = Convert.ToSingle(str) / (1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 3).ToString();
 
                     }
@@ -657,7 +657,7 @@ namespace caldenia
                     {
                         // Lambda here comes from the midpoint thickness and is rounded to 2
                         // decimals, not the 3 used in the R and thickness handlers.
-                        float landa = Convert.ToSingle(txtthick.Text) / (float)(1000 * Convert.ToSingle(txtR.Text));
+                        float landa = Convert.ToSingle(txtthick.Text) / (1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 2).ToString();
                     }
                     updateGeneralStar();
@@ -746,7 +746,7 @@ namespace caldenia
                     // cleared above when the range was inverted.
                     if (txtR.Text != "" && txtR.Text != "." && Convert.ToSingle(txtR.Text) != 0 && txtthick.Text != "" && Convert.ToSingle(txtthick.Text) != 0)
                     {
-                        float landa = Convert.ToSingle(txtthick.Text) / (float)(1000 * Convert.ToSingle(txtR.Text));
+                        float landa = Convert.ToSingle(txtthick.Text) / (1000 * Convert.ToSingle(txtR.Text));
                         txtLanda.Text = Math.Round(landa, 2).ToString();
                     }
                     updateGeneralStar();
