@@ -37,11 +37,10 @@ namespace dataAccessLayer
                 olSelect.Connection = mycon;
                 // The reader keeps mycon busy; close it before issuing another command on this
                 // connection.
-                OleDbDataReader dr = olSelect.ExecuteReader();
-                return dr;
+                return olSelect.ExecuteReader();
 
             }
-            catch (Exception ex) { string i = ex.ToString(); return null; }
+            catch (Exception) { return null; }
         }
 
         public OleDbDataReader getData(string query, OleDbConnection con)
@@ -51,12 +50,10 @@ namespace dataAccessLayer
                 OleDbCommand olSelect = new OleDbCommand();
                 olSelect.CommandText = query;
                 olSelect.Connection = con;
-                OleDbDataReader dr = olSelect.ExecuteReader();
-
-                return dr;
+                return olSelect.ExecuteReader();
 
             }
-            catch (Exception ex) { string i = ex.ToString(); return null; }
+            catch (Exception) { return null; }
         }
 
 
