@@ -58,21 +58,21 @@ namespace dataAccessLayer
 			acc.openConnection();
 			string query="select * from cities";
 			OleDbDataReader rd=acc.getData(query);
-            cityDto anel;
+            cityDto dto;
 			if(rd!=null)
 			{
 				while(rd.Read())
 				{
-                    anel = new cityDto();
-                    anel.ID = Convert.ToInt32(rd[0]);
-                    anel.Name = rd[1].ToString();
-                    anel.Temp = Convert.ToInt32(rd[2]);
-                    anel.Hot = Convert.ToBoolean(rd[4]);
-                    anel.Cold = Convert.ToBoolean(rd[5]);
-                    anel.Wet = Convert.ToBoolean(rd[6]);
-                    anel.IsBig = Convert.ToBoolean(rd[3]);
-                    anel.Is_New = Convert.ToBoolean(rd[7]);
-                    lst.Add(anel); 
+                    dto = new cityDto();
+                    dto.ID = Convert.ToInt32(rd[0]);
+                    dto.Name = rd[1].ToString();
+                    dto.Temp = Convert.ToInt32(rd[2]);
+                    dto.Hot = Convert.ToBoolean(rd[4]);
+                    dto.Cold = Convert.ToBoolean(rd[5]);
+                    dto.Wet = Convert.ToBoolean(rd[6]);
+                    dto.IsBig = Convert.ToBoolean(rd[3]);
+                    dto.Is_New = Convert.ToBoolean(rd[7]);
+                    lst.Add(dto); 
 				}
 				rd.Close();
 			}
@@ -90,16 +90,16 @@ namespace dataAccessLayer
 			acc.openConnection();
 			string query="select * from buildingGroup";
 			OleDbDataReader rd=acc.getData(query);
-            usageGroupDto anel;
+            usageGroupDto dto;
 			if(rd!=null)
 			{
 				while(rd.Read())
 				{
-                    anel = new usageGroupDto();
-                    anel.ID = Convert.ToInt32(rd[0]);
-                    anel.BuType =rd[1].ToString();
-                    anel.Group =Convert.ToInt32(rd[2]);
-                    lst.Add(anel);
+                    dto = new usageGroupDto();
+                    dto.ID = Convert.ToInt32(rd[0]);
+                    dto.BuType =rd[1].ToString();
+                    dto.Group =Convert.ToInt32(rd[2]);
+                    lst.Add(dto);
 				}
 				rd.Close();
 			}
