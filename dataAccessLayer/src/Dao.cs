@@ -2737,7 +2737,7 @@ namespace dataAccessLayer
 		/// <returns>دیتا ردر مربوط به پارامتر</returns>
 		public OptionsDto loadOptions(string param)
 		{
-			OptionsDto stuff=new OptionsDto();
+			OptionsDto dto=new OptionsDto();
 			string query="select * from options where param='"+sqlText(param)+"'";
 			clsdataAccess clac=new clsdataAccess();
 			clac.openConnection();
@@ -2746,14 +2746,14 @@ namespace dataAccessLayer
 			{
 				if(rdr.Read())
 				{
-                    stuff.ID = Convert.ToInt32(rdr[0]);
-                    stuff.Param = rdr[1].ToString();
-                    stuff.Val = rdr[2].ToString();
+                    dto.ID = Convert.ToInt32(rdr[0]);
+                    dto.Param = rdr[1].ToString();
+                    dto.Val = rdr[2].ToString();
 				}
 				rdr.Close();
 			}
 			clac.closeConnection();
-			return stuff;
+			return dto;
 		}
 
 		/// <summary>
