@@ -2477,11 +2477,10 @@ namespace dataAccessLayer
 		/// <returns>یک برای عدم قابلیت حذف و صفر برای قابل حذف بودن</returns>
 		public int checkToDeleteStuff(int id)
 		{
-			string query="";
 			int retVal=0;
 			// MainSeptums is matched against the id as quoted text, while inertiaSeptum is matched
 			// as a number.
-			query="select * from MainSeptums where MadeOf='"+id+"'";
+			string query="select * from MainSeptums where MadeOf='"+id+"'";
 			clsdataAccess clac=new clsdataAccess();
 			clac.openConnection();
 			OleDbDataReader rd=clac.getData(query);
@@ -2520,9 +2519,8 @@ namespace dataAccessLayer
 		/// <returns>یک برای عدم قابلیت حذف و صفر برای قابل حذف بودن</returns>
 		public int checkToDeleteStuff(string name)
 		{
-			string query="";
 			int retVal=0;
-			query="select * from MainSeptums where MadeOf='"+sqlText(name)+"'";
+			string query="select * from MainSeptums where MadeOf='"+sqlText(name)+"'";
 			clsdataAccess clac=new clsdataAccess();
 			clac.openConnection();
 			OleDbDataReader rd=clac.getData(query);
@@ -2839,8 +2837,7 @@ namespace dataAccessLayer
 		public bool checkForTempName(string txt ,int prjId)
 		{
 			bool retVal=false;
-			string query="";
-			query="select ID from Septums where NodeText='"+sqlText(txt)+"'  and ProjectId="+prjId;
+			string query="select ID from Septums where NodeText='"+sqlText(txt)+"'  and ProjectId="+prjId;
 			clsdataAccess clac=new clsdataAccess();
 			clac.openConnection();
 			OleDbDataReader rd=clac.getData(query);
@@ -2865,8 +2862,7 @@ namespace dataAccessLayer
 		/// <param name="area">مساحت عنصر</param>
 		public void transferTemplate(int ParId,int PrjId,string txt,string area)
 		{
-			string query="";
-			query="insert into Septums( NodeText, ProjectId,        "
+			string query="insert into Septums( NodeText, ProjectId,        "
 				+"                             SeptumGroup, SeptumType, Area,     "
 				+"                             MadeOf, Thickness, HasCurtain, "
 				+"                             ParentId, IsIso, InnerAir, "
@@ -3490,8 +3486,7 @@ namespace dataAccessLayer
 			
 			OleDbConnection con=new OleDbConnection(conString);
 			clsdataAccess acc=new clsdataAccess();
-			string query="";
-			query="insert into MainSeptums ( NodeText, ProjectId,        "
+			string query="insert into MainSeptums ( NodeText, ProjectId,        "
 				+"                             SeptumGroup, SeptumType, Area,     "
 				+"                             MadeOf, Thickness, HasCurtain, "
 				+"                             ParentId, IsIso, InnerAir, "
@@ -3739,8 +3734,7 @@ namespace dataAccessLayer
 			
 			OleDbConnection con=new OleDbConnection(conString);
 			clsdataAccess acc=new clsdataAccess();
-			string query="";
-			query="insert into inertiaSeptum ( NodeText, ProjectId,        "
+			string query="insert into inertiaSeptum ( NodeText, ProjectId,        "
 				+"                             SeptumGroup, SeptumType, Area,     "
 				+"                             MadeOf, Thickness, HasCurtain, "
 				+"                             ParentId, IsIso, InnerAir, "
@@ -3846,8 +3840,7 @@ namespace dataAccessLayer
 		public void TransferWindows(int prjId,string path,int newPrjId)
 		{
 			clsdataAccess acc=new clsdataAccess();
-			string query="";
-			query="insert into LightPath (ProjectID,Direction,Glass,Angle,Area)  select "
+			string query="insert into LightPath (ProjectID,Direction,Glass,Angle,Area)  select "
 				+newPrjId+",Direction,Glass,Angle,Area from LightPath IN '"+sqlText(path)+"' where ProjectID="+prjId;
 			acc.openConnection();
 			acc.runQuery(query);
