@@ -2541,7 +2541,7 @@ namespace dataAccessLayer
 		/// </summary>
 		/// <param name="id">شماره ردیف شهر خاص</param>
 		/// <returns>یک اگر بتوان آن را پاک کرد صفر اگر قابل پاک شدن نباشد</returns>
-		public int deleteCity(int id)
+		public int checkToDeleteCity(int id)
 		{
 			int retVal=0;
 			string query="select * from Projects where City_ID="+id;

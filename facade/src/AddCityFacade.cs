@@ -52,13 +52,13 @@ namespace facade
         }
 
         /// <summary>
-        /// This asks Dao.deleteCity for a status before the real delete. Its result decides whether
+        /// This asks Dao.checkToDeleteCity for a status before the real delete. Its result decides whether
         /// delCity should be called.
         /// </summary>
         public int checkCity(int ID)
         {
             Dao dao = new Dao();
-            int i = dao.deleteCity(ID);
+            int i = dao.checkToDeleteCity(ID);
             return i;
         }
         public ArrayList delCity(int ID)
