@@ -31,19 +31,13 @@ namespace facade
                                                                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
             }
             // The refreshed list is returned whether or not the insert happened.
-            ArrayList aryList = dao.fetchNewCities();
-
-            return aryList;
+            return dao.fetchNewCities();
         }
 
         public ArrayList formLoad()
         {
             Dao dao = new Dao();
-            ArrayList arryList = new ArrayList();
-
-            arryList = dao.fetchNewCities();
-
-            return arryList;
+            return dao.fetchNewCities();
         }
         public void updateCity(int id, String name, int tempR, Boolean big, Boolean sarma, Boolean garma, Boolean wet)
         {
@@ -58,18 +52,14 @@ namespace facade
         public int checkCity(int ID)
         {
             Dao dao = new Dao();
-            int i = dao.checkToDeleteCity(ID);
-            return i;
+            return dao.checkToDeleteCity(ID);
         }
         public ArrayList delCity(int ID)
         {
             Dao dao = new Dao();
             dao.delCity(ID);
 
-            ArrayList arryList = new ArrayList();
-            arryList = dao.fetchNewCities();
-
-            return arryList;
+            return dao.fetchNewCities();
         }
     }
 }

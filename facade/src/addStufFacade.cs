@@ -50,11 +50,7 @@ namespace facade
         public ArrayList formLoad()
         {
             Dao dao = new Dao();
-            ArrayList arryList = new ArrayList();
-
-            arryList = dao.fetchNewStuff();
-
-            return arryList;
+            return dao.fetchNewStuff();
         }
 
         /// <summary>
@@ -65,8 +61,7 @@ namespace facade
         {
             Dao dao = new Dao();
 
-            int flag = dao.checkToDeleteStuff(ID);
-            return flag;
+            return dao.checkToDeleteStuff(ID);
 
         }
        
@@ -75,8 +70,7 @@ namespace facade
             Dao dao = new Dao();
             dao.delStuff(ID);
 
-            ArrayList aryList = new ArrayList();
-            aryList = formLoad();
+            ArrayList aryList = formLoad();
 
             // The list returned is the one from this last fetch, taken after the delete.
             aryList = dao.fetchNewStuff();

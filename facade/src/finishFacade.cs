@@ -19,8 +19,7 @@ namespace facade
             projectDto project = dao.loadProject(GlobalVar.projectId);
             cityDto city = dao.findCity(project.City_ID);
             ArrayList jedarArr = dao.loadJedars(GlobalVar.projectId);
-            string Str = business.generateCkecklist(project, city, jedarArr);
-            return Str;
+            return business.generateCkecklist(project, city, jedarArr);
         }
 
         public string tajviziCoeff()
@@ -42,8 +41,7 @@ namespace facade
             Business business = new Business();
             ArrayList jarr = dao.loadJedars(GlobalVar.projectId);
 
-            string  str =business.generateForm1(jarr);
-            return str;
+            return business.generateForm1(jarr);
         }
         public string Form2Btn_Click()
         {
@@ -87,8 +85,7 @@ namespace facade
         public string Inertia_Click()
         {
             Business business = new Business();
-            string str = business.inertiaTable();
-            return str;
+            return business.inertiaTable();
         }
     }
 }

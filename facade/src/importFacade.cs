@@ -14,17 +14,15 @@ namespace facade
         {
             Dao dao = new Dao();
 
-            int a = dao.makeConnectionAndCheck(path);
             //create a connection to the user DB and check if the table were there to make sure it is a
             // legal file or not 
-            return a;
+            return dao.makeConnectionAndCheck(path);
         }
 
         public ArrayList projectArray(string path)
         {
             Dao dao = new Dao();
-            ArrayList al = dao.loadAllProjects(path);
-            return al;
+            return dao.loadAllProjects(path);
         }
 
         /// <summary>
@@ -73,8 +71,7 @@ namespace facade
         public ArrayList loadprojects()
         {
             Dao dao = new Dao();
-            ArrayList aryList = dao.loadAllProjects();
-            return aryList;
+            return dao.loadAllProjects();
         }
     }
 }

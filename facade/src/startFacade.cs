@@ -8,8 +8,7 @@ namespace facade
         public ArrayList projectArray()
         {
             Dao dao = new Dao();
-            ArrayList al = dao.loadAllProjects();
-            return al;
+            return dao.loadAllProjects();
         }
 
         /// <summary>

@@ -16,9 +16,7 @@ namespace facade
             cityDto city = new cityDto();
             Dao dao = new Dao();
 
-            ArrayList aryList = dao.fillCityCombo();
-
-            return aryList;
+            return dao.fillCityCombo();
         }
     }
 }

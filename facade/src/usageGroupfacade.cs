@@ -60,8 +60,7 @@ namespace facade
             usageGroupDto group = new usageGroupDto();
             Dao dao = new Dao();
 
-            ArrayList aryList = dao.fillUsageTypeTree();
-            return aryList;
+            return dao.fillUsageTypeTree();
                  
         }
     }

@@ -12,14 +12,12 @@ namespace facade
         public double XdotinMM(Graphics g)
         {
             double XdotinInc = g.DpiX / 2.54;
-            double XdotinMM = XdotinInc / 10;
-            return Math.Round(XdotinMM, 2);
+            return Math.Round(XdotinInc / 10, 2);
         }
         public double YdotinMM(Graphics g)
         {
             double YdotinInc = g.DpiY / 2.54;
-            double YdotinMM = YdotinInc / 10;
-            return Math.Round(YdotinMM, 2);
+            return Math.Round(YdotinInc / 10, 2);
         }
     }
 }
