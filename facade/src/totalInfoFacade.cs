@@ -13,7 +13,6 @@ namespace facade
         /// </summary>
         public ArrayList cityArr()
         {
-            cityDto city = new cityDto();
             Dao dao = new Dao();
 
             return dao.fillCityCombo();

@@ -57,7 +57,6 @@ namespace facade
         }
         public ArrayList getArray()
         {
-            usageGroupDto group = new usageGroupDto();
             Dao dao = new Dao();
 
             return dao.fillUsageTypeTree();
