@@ -11,13 +11,13 @@ namespace facade
         /// </summary>
         public double XdotinMM(Graphics g)
         {
-            double XdotinInc = g.DpiX / 2.54;
-            return Math.Round(XdotinInc / 10, 2);
+            double XdotinCm = g.DpiX / 2.54;
+            return Math.Round(XdotinCm / 10, 2);
         }
         public double YdotinMM(Graphics g)
         {
-            double YdotinInc = g.DpiY / 2.54;
-            return Math.Round(YdotinInc / 10, 2);
+            double YdotinCm = g.DpiY / 2.54;
+            return Math.Round(YdotinCm / 10, 2);
         }
     }
 }
