@@ -15,7 +15,7 @@ namespace commonlayer
         /// </summary>
         public static jedarCoeffDto[] ajedar = new jedarCoeffDto[7];
 
-        public static ArrayList ht = new ArrayList();
+        public static ArrayList elementTreeList = new ArrayList();
         public static ArrayList stuffHt = new ArrayList();
 
         public static bool chk = false;

@@ -1255,14 +1255,14 @@ namespace dataAccessLayer
 			}
 			if(dtoF.ID==0)
 			{
-				GlobalVar.ht.Clear();
-				GlobalVar.ht=loadTree(GlobalVar.projectId,inertia);
+				GlobalVar.elementTreeList.Clear();
+				GlobalVar.elementTreeList=loadTree(GlobalVar.projectId,inertia);
 			}
 			// Only entries from index j onward are scanned. A child that sorts before its parent's
-			// index in GlobalVar.ht is not attached.
-			for(int i=j;i<GlobalVar.ht.Count;i++)
+			// index in GlobalVar.elementTreeList is not attached.
+			for(int i=j;i<GlobalVar.elementTreeList.Count;i++)
 			{
-				elementGroupNodeDto dto=(elementGroupNodeDto)GlobalVar.ht[i];
+				elementGroupNodeDto dto=(elementGroupNodeDto)GlobalVar.elementTreeList[i];
 				if(dto.ParentId==dtoF.ID)
 				{
                     TreeNode tmpTN = new TreeNode(dto.Name);
