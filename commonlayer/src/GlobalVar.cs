@@ -16,7 +16,7 @@ namespace commonlayer
         public static jedarCoeffDto[] ajedar = new jedarCoeffDto[7];
 
         public static ArrayList elementTreeList = new ArrayList();
-        public static ArrayList stuffHt = new ArrayList();
+        public static ArrayList stuffTreeList = new ArrayList();
 
         public static bool chk = false;
         /// <summary>

@@ -1386,14 +1386,14 @@ namespace dataAccessLayer
             }
             if (dtoF.ID == 0)
             {
-                GlobalVar.stuffHt.Clear();
-                GlobalVar.stuffHt = loadStuffTree();
+                GlobalVar.stuffTreeList.Clear();
+                GlobalVar.stuffTreeList = loadStuffTree();
             }
             if (tn != null)
             {
-                for (int i = j; i < GlobalVar.stuffHt.Count; i++)
+                for (int i = j; i < GlobalVar.stuffTreeList.Count; i++)
                 {
-                    StuffDto dto = (StuffDto)GlobalVar.stuffHt[i];
+                    StuffDto dto = (StuffDto)GlobalVar.stuffTreeList[i];
                     if (dto.ParentId == dtoF.ID)
                     {
                         TreeNode tmpTN = new TreeNode(dto.Dec);
@@ -1407,7 +1407,7 @@ namespace dataAccessLayer
                         {
                             {
                                 // This changes the same dto object that is held in
-                                // GlobalVar.stuffHt, so the tree list also shows the combined text
+                                // GlobalVar.stuffTreeList, so the tree list also shows the combined text
                                 // afterwards.
                                 dto.Dec = tmpTN.Parent.Text + "/" + tmpTN.Text;
                                 GlobalVar.stuffarr.Add(dto);
