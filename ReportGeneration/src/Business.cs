@@ -897,8 +897,8 @@ namespace ReportGeneration
                     {
                         int layerIndex = 0;
                         // The ratio defaults to 1, so only windows are scaled in U·A.
-                        float Rdesign = 1;
-                        string rDesignString = "";
+                        float rg = 1;
+                        string rgString = "";
                         commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al[i];
                         commonlayer.HeatDto elHeight = new commonlayer.HeatDto();
                         layerIndex = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
@@ -915,11 +915,11 @@ namespace ReportGeneration
                                     // glass area falls back to 0.9.
                                     if (node.GlassArea != 0 && (node.GlassArea / node.Area) != 0)
                                     {
-                                        Rdesign = node.GlassArea / node.Area;
-                                        rDesignString = Rdesign.ToString();
+                                        rg = node.GlassArea / node.Area;
+                                        rgString = rg.ToString();
                                     }else{
-                                        Rdesign = 0.9f;
-                                        rDesignString = Rdesign.ToString();
+                                        rg = 0.9f;
+                                        rgString = rg.ToString();
                                     }
                                 }
                                 elHeight.Udesign = calc.UDesign(node.ID, node.MadeOf, node.Thickness, layerIndex, node.HasCurtain, node.SeptumType, false, node.SeptumGroup);
@@ -928,7 +928,7 @@ namespace ReportGeneration
                                 sb.Append("<tr>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 sb.Append(rowNum.ToString());
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                                sb.Append(rDesignString);
+                                sb.Append(rgString);
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 sb.Append(Math.Round(elHeight.Udesign, 3).ToString());
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
@@ -941,7 +941,7 @@ namespace ReportGeneration
                                 // U·A also includes the window ratio. For example, U = 3, A = 2 m2
                                 // and ratio 0.9 give 5.4 W/K. The same value fills both the U·A
                                 // and U·A·τ columns, because τ is 1.
-                                elHeight.UAdesign = elHeight.Udesign * node.Area * Rdesign;
+                                elHeight.UAdesign = elHeight.Udesign * node.Area * rg;
                                 sb.Append(Math.Round(elHeight.UAdesign, 2).ToString());
                                 sb.Append("<td align=center style=border-left-style: solid; border-left-width: 1px; border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 sb.Append(Math.Round(elHeight.UAdesign, 2).ToString());
