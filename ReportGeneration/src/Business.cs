@@ -895,20 +895,19 @@ namespace ReportGeneration
                 {
                     for (int i = 0; i < al.Count; i++)
                     {
-                        int layerIndex = 0;
                         // The ratio defaults to 1, so only windows are scaled in U·A.
                         float rg = 1;
                         string rgString = "";
                         commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al[i];
                         commonlayer.HeatDto elHeight = new commonlayer.HeatDto();
-                        layerIndex = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
-                        if (layerIndex == arr[indexConter])
+                        int jedarIndex = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
+                        if (jedarIndex == arr[indexConter])
                         {
                             rowNum++;
-                            if ((int)printPJ[j] == layerIndex)
+                            if ((int)printPJ[j] == jedarIndex)
                             {
                                 allArea += node.Area;
-                                if (layerIndex == 4)
+                                if (jedarIndex == 4)
                                 {
                                     // For a window, the ratio is glass area over total area. For
                                     // example, 1.8 m2 of glass in a 2 m2 window gives 0.9. A zero
@@ -922,7 +921,7 @@ namespace ReportGeneration
                                         rgString = rg.ToString();
                                     }
                                 }
-                                elHeight.Udesign = calc.UDesign(node.ID, node.MadeOf, node.Thickness, layerIndex, node.HasCurtain, node.SeptumType, false, node.SeptumGroup);
+                                elHeight.Udesign = calc.UDesign(node.ID, node.MadeOf, node.Thickness, jedarIndex, node.HasCurtain, node.SeptumType, false, node.SeptumGroup);
                                 elHeight.Area = node.Area;
 
                                 sb.Append("<tr>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
