@@ -859,7 +859,7 @@ namespace ReportGeneration
             for (int j = 0; j < printPJ.Count; j++)
             {
                 float allArea = 0;
-                float ResultU = 0;
+                float totalUA = 0;
                 // The checkbox numbers are the category index plus one, so category 0 ticks box 1
                 // and category 6 ticks box 7.
                 k = Convert.ToInt32(printPJ[j]) + 1;
@@ -899,7 +899,7 @@ namespace ReportGeneration
                         float rg = 1;
                         string rgString = "";
                         commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al[i];
-                        commonlayer.HeatDto elHeight = new commonlayer.HeatDto();
+                        commonlayer.HeatDto elHeat = new commonlayer.HeatDto();
                         int jedarIndex = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
                         if (jedarIndex == arr[indexConter])
                         {
@@ -921,17 +921,17 @@ namespace ReportGeneration
                                         rgString = rg.ToString();
                                     }
                                 }
-                                elHeight.Udesign = calc.UDesign(node.ID, node.MadeOf, node.Thickness, jedarIndex, node.HasCurtain, node.SeptumType, false, node.SeptumGroup);
-                                elHeight.Area = node.Area;
+                                elHeat.Udesign = calc.UDesign(node.ID, node.MadeOf, node.Thickness, jedarIndex, node.HasCurtain, node.SeptumType, false, node.SeptumGroup);
+                                elHeat.Area = node.Area;
 
                                 sb.Append("<tr>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 sb.Append(rowNum.ToString());
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 sb.Append(rgString);
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                                sb.Append(Math.Round(elHeight.Udesign, 3).ToString());
+                                sb.Append(Math.Round(elHeat.Udesign, 3).ToString());
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                                sb.Append(elHeight.Area.ToString());
+                                sb.Append(elHeat.Area.ToString());
                                 sb.Append("</font></td>\r\n\t\t\t                            <td align=center style=border-style:solid; border-width:1px; padding-left:4px; padding-right:4px; padding-top:1px; padding-bottom:1px bordercolor=#000000><font size=2 face=Tahoma>");
                                 // The reduction factor τ is always printed as 1.
                                 sb.Append("1");
@@ -940,14 +940,14 @@ namespace ReportGeneration
                                 // U·A also includes the window ratio. For example, U = 3, A = 2 m2
                                 // and ratio 0.9 give 5.4 W/K. The same value fills both the U·A
                                 // and U·A·τ columns, because τ is 1.
-                                elHeight.UAdesign = elHeight.Udesign * node.Area * rg;
-                                sb.Append(Math.Round(elHeight.UAdesign, 2).ToString());
+                                elHeat.UAdesign = elHeat.Udesign * node.Area * rg;
+                                sb.Append(Math.Round(elHeat.UAdesign, 2).ToString());
                                 sb.Append("<td align=center style=border-left-style: solid; border-left-width: 1px; border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                                sb.Append(Math.Round(elHeight.UAdesign, 2).ToString());
+                                sb.Append(Math.Round(elHeat.UAdesign, 2).ToString());
                                 sb.Append("</font></td></tr>");
                                 // The group total adds up the unrounded products. It can differ
                                 // slightly from the sum of the rounded row values.
-                                ResultU = ResultU + elHeight.UAdesign;
+                                totalUA = totalUA + elHeat.UAdesign;
                             }
                         }
                     }
@@ -956,11 +956,11 @@ namespace ReportGeneration
                 sb.Append("</td>\r\n\t\t\t                \t<td bgcolor=#CCCCCC align=center style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px; border-bottom-style: solid; border-bottom-width: 1px bordercolor=#000000>\r\n\t\t\t                    <span style=font-family: Tahoma><font size=2>");
                 sb.Append(allArea.ToString());
                 sb.Append("</font></span></td>\r\n\t\t\t                    <td bgcolor=#CCCCCC align=center style=border-style:solid; border-width:1px; padding-left:4px; padding-right:4px; padding-top:1px; padding-bottom:1px bordercolor=#000000>&nbsp;</td>\r\n\t\t\t                    <td align=center bgcolor=#CCCCCC style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px; border-bottom-style: solid; border-bottom-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                sb.Append(Math.Round(ResultU, 2).ToString());
+                sb.Append(Math.Round(totalUA, 2).ToString());
                 sb.Append("</font></td>\r\n\t\t\t                    <td align=center bgcolor=#CCCCCC style=border-style: solid; border-width: 1px bordercolor=#000000><font size=2 face=Tahoma>");
-                sb.Append(Math.Round(ResultU, 2).ToString());
+                sb.Append(Math.Round(totalUA, 2).ToString());
                 sb.Append("</font></td>\r\n\t\t                    </tr>\r\n\t\t                    <tr>\r\n\t\t\t                    <td colspan=3 style=border-right-style: solid; border-right-width: 1px; border-top-style: solid; border-top-width: 1px; border-bottom-style: solid; border-bottom-width: 1px bordercolor=#000000 align=left>\r\n\t\t\t                    <span lang=AR-SA dir=RTL style=font-family: Tahoma; font-weight: 700>\r\n\t\t\t                    <font face=Tahoma size=2>توان حرارتي كل مربوط به عناصر اين گروه (W/K)&nbsp;</font></span></td>\r\n\t\t\t                    <td colspan=4 bgcolor=#CCCCCC style=border-style: solid; border-width: 1px bordercolor=#000000>&nbsp;");
-                sb.Append(Math.Round(ResultU, 2).ToString());
+                sb.Append(Math.Round(totalUA, 2).ToString());
                 sb.Append("</td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td colspan=7 style=border-style: solid; border-width: 1px bordercolor=#000000>\r\n\t\t                    <span lang=AR-SA dir=RTL style=font-family: Tahoma>\r\n\t\t                    <font face=Tahoma size=1>در خصوص کف روی خاک پیرامون به جای مساحت استفاده می \r\n\t\t                    شود</font></span><p align=right><font size=2>\r\n\t\t\t\t\t\t\t\t\t<span style=font-family: Tahoma>&#964;&nbsp;،<span lang=en-us>\r\n\t\t\t\t\t\t\t\t\t</span></span></font>\r\n\t\t\t\t\t\t\t\t\t<v:imagedata \r\no:title=/ src=Form25_files/image001.wmz>\r\n\t\t\t\t\t\t\t\t\t<font size=1 face=Tahoma>\r\n\t\t\t\t\t\t\t\t\t<span lang=FA dir=rtl style=FONT-FAMILY:  Tahoma>&nbsp;مقدار ضریب تقلیل،</font></span><span dir=rtl style=FONT-FAMILY:  Tahoma lang=en-us>\r\n\t\t\t\t\t\t\t\t\t</span></font><font face=Tahoma size=1>\r\n\t\t\t\t\t\t\t\t\t<span lang=FA dir=rtl style=FONT-FAMILY:  Tahoma>\r\n&nbsp;مساوی \r\n\t\t                    با یک فرض می شود مگر اینکه با استناد به روشهای علمی معتبر و داده های \r\n\t\t                    کافی قابل کاهش باشد.</font></span></p>\r\n\t\t                    <p><span lang=FA style=font-family: Tahoma><font face=Tahoma size=1>توان \r\n\t\t                    حرارتی میزان انرژی است که در واحد زمان از عنصری می گذرد، زمانی که \r\n\t\t                    اختلاف دمای بین محیطهای داخل و خارج 1 درجه کلوین باشد.</font></span></td>\r\n\t                    </tr>\r\n\r\n                </table>");
             }
             sb.Append("</div>\r\n                </font>\r\n            </body>\r\n\r\n            </html>");
