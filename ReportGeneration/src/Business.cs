@@ -1163,10 +1163,10 @@ namespace ReportGeneration
             for (int i = 0; i < al.Count; i++)
             {
                 commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al[i];
-                int u = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
+                int jedarIndex = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
 
                 // Windows (4) and doors (5) are skipped completely. They add no row and no mass.
-                if (u != 4 && u != 5)
+                if (jedarIndex != 4 && jedarIndex != 5)
                 {
                     string wType = calc.findWallWeight(node.SeptumGroup, node.SeptumType, node.ID, false);
                     // Each element's surface mass is added once, even when it produces two rows
@@ -1183,7 +1183,7 @@ namespace ReportGeneration
                         {
                             if (d.hasPeripheral(node.ID, false))
                             {
-                                commonlayer.TajviziCoeffDto go = d.findTajviziCoeff(u, wType);
+                                commonlayer.TajviziCoeffDto go = d.findTajviziCoeff(jedarIndex, wType);
                                 if (go != null)
                                 {
                                     // Group numbers other than 1 and 2 read the Group3 column. A
@@ -1198,7 +1198,7 @@ namespace ReportGeneration
                             }
                             else
                             {
-                                commonlayer.TajviziCoeffDto k = d.findTajviziCoeff(u, wType);
+                                commonlayer.TajviziCoeffDto k = d.findTajviziCoeff(jedarIndex, wType);
                                 if (k != null)
                                 {
                                     if (commonlayer.GlobalVar.groupNumber == 1)
@@ -1215,7 +1215,7 @@ namespace ReportGeneration
                         {
                             // Elements outside group 2 take their reference R from the calculation
                             // module instead of the coefficient table.
-                            rt = calc.getPrescriptiveRsourse(node.ID , node.SeptumType , u , commonlayer.GlobalVar.groupNumber , false);
+                            rt = calc.getPrescriptiveRsourse(node.ID , node.SeptumType , jedarIndex , commonlayer.GlobalVar.groupNumber , false);
                         }
                         r = r + rt;
                         // The factor gives the adjusted column and its total; the pass test compares
@@ -1223,7 +1223,7 @@ namespace ReportGeneration
                         float coeff = calc.tajviziCoeff();
                         float finalRTajuiz = rt * coeff;
                         RDesign += finalRTajuiz;
-                        float R = calc.RDesign(node.ID, node.SeptumType.ToString(), node.Thickness  , u, node.HasCurtain,
+                        float R = calc.RDesign(node.ID, node.SeptumType.ToString(), node.Thickness  , jedarIndex, node.HasCurtain,
                                                 node.SeptumType, false , node.SeptumGroup);
                         designTotal += R;
                         if (hasPass)
@@ -1261,7 +1261,7 @@ namespace ReportGeneration
                         for (int cc = 0; cc < k.Length; cc++)
                         {
                             string insulationType = k[cc];
-                            commonlayer.TajviziCoeffDto go = d.findTajviziCoeff(u, insulationType);
+                            commonlayer.TajviziCoeffDto go = d.findTajviziCoeff(jedarIndex, insulationType);
                             // A label whose lookup returns null gets 0, as a missing row does above.
                             rtp = 0;
                             if (go != null)
@@ -1282,7 +1282,7 @@ namespace ReportGeneration
 
                             // Both rows call RDesign with the same arguments, so they show the
                             // same design R.
-                            float RPeripheral = calc.RDesign(node.ID , node.SeptumType.ToString(), node.Thickness , u, node.HasCurtain,
+                            float RPeripheral = calc.RDesign(node.ID , node.SeptumType.ToString(), node.Thickness , jedarIndex, node.HasCurtain,
                                                node.SeptumType, false , node.SeptumGroup);
                             designTotal += RPeripheral;
                             if (hasPass)
