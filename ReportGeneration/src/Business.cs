@@ -1154,7 +1154,7 @@ namespace ReportGeneration
             //مقاومت کل
             float r = 0;
 
-            float RDesign = 0;
+            float adjustedTotal = 0;
             //مقاومت طرح کل
             float designTotal = 0;
             // hasPass starts true and can only change to false. One failing row fails the whole
@@ -1171,8 +1171,8 @@ namespace ReportGeneration
                     string wType = calc.findWallWeight(node.SeptumGroup, node.SeptumType, node.ID, false);
                     // Each element's surface mass is added once, even when it produces two rows
                     // below.
-                    float weightOfLayer =  calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID , false);
-                    wholeMass += weightOfLayer;
+                    float effectiveMass =  calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID , false);
+                    wholeMass += effectiveMass;
                     float rt = 0;
 
                     // This test holds whenever wType is not empty, whatever the group is. An
@@ -1222,7 +1222,7 @@ namespace ReportGeneration
                         // the adjusted value.
                         float coeff = calc.tajviziCoeff();
                         float finalRTajuiz = rt * coeff;
-                        RDesign += finalRTajuiz;
+                        adjustedTotal += finalRTajuiz;
                         float R = calc.RDesign(node.ID, node.SeptumType.ToString(), node.Thickness  , jedarIndex, node.HasCurtain,
                                                 node.SeptumType, false , node.SeptumGroup);
                         designTotal += R;
@@ -1239,7 +1239,7 @@ namespace ReportGeneration
                         sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>&nbsp;");
                         sb.Append(wType);
                         sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
-                        sb.Append(Math.Round(weightOfLayer, 2).ToString());
+                        sb.Append(Math.Round(effectiveMass, 2).ToString());
                         sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
                         sb.Append(Math.Round(rt, 2).ToString());
                         sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
@@ -1278,7 +1278,7 @@ namespace ReportGeneration
                             r = r + rt;
                             float coeff = calc.tajviziCoeff();
                             float finalRTajuiz = rt * coeff;
-                            RDesign += finalRTajuiz;
+                            adjustedTotal += finalRTajuiz;
 
                             // Both rows call RDesign with the same arguments, so they show the
                             // same design R.
@@ -1298,7 +1298,7 @@ namespace ReportGeneration
                             sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
                             // The same element mass appears on both rows, but it was added to
                             // wholeMass only once.
-                            sb.Append(Math.Round(weightOfLayer ,2).ToString());
+                            sb.Append(Math.Round(effectiveMass ,2).ToString());
                             sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
                             sb.Append(Math.Round(rt, 2).ToString());
                             sb.Append("</td>\r\n\t\t\t                    <td align=center><font face=Tahoma size=2>");
@@ -1319,7 +1319,7 @@ namespace ReportGeneration
             sb.Append("</td>\r\n\t\t\t<td align=center bgcolor=#C0C0C0>");
             sb.Append(Math.Round(r , 2).ToString());
             sb.Append("</td>\r\n\t\t\t<td align=center bgcolor=#C0C0C0>&nbsp;</td>\r\n\t\t\t<td align=center bgcolor=#C0C0C0>");
-            sb.Append(Math.Round(RDesign , 2).ToString());
+            sb.Append(Math.Round(adjustedTotal , 2).ToString());
             sb.Append("</td>\r\n\t\t\t<td align=center bgcolor=#C0C0C0>");
             sb.Append(Math.Round(designTotal , 2).ToString());
             sb.Append("</td>\r\n\t\t</tr>\r\n        <tr>\r\n\t\t\t<td align=right colspan=7>\r\n\t\t\t\r\n\t\t\t<span lang=AR-SA style=line-height: 130%; font-family: Tahoma; font-weight: normal>\r\n\t\t\t<font face=Tahoma size=1>وضیح: در صورتیکه ضریب انتقال حرارت متوسط یکی از گروه \r\n\t\t\tهای عناصر ساختمانی بیش از مقدار حداکثر تعیین شده در مبحث 19 باشد، \r\n\t\t\tلازم است از روش طراحی الف استفاده شود. جزئیات این محاسبات و مقادیر \r\n\t\t\tلازم برای تعیین ضریب انتقال حرارت مرجع در فرم 3 چک لیست ارائه می \r\n\t\t\tگردد.</font></span>\r\n\t\t\t<p class=MsoNormal align=center dir=RTL style=direction: rtl; unicode-bidi: embed>\r\n\t\t\t<span lang=FA style=font-family: Tahoma><font face=Tahoma size=2>عایق کاری \r\n\t\t\tحرارتی ساختمان از لحاظ مبحث 19 روش</span><span style=font-family: Tahoma>\r\n\t\t\t<span lang=fa>تجویزی</span></span><span lang=FA style=font-family: Tahoma>:</span></font></p>\r\n\t\t\t<p class=MsoNormal align=center dir=RTL style=direction: rtl; unicode-bidi: embed>\r\n\t\t\t<span lang=FA style=font-family: Tahoma><font face=Tahoma size=2>مورد \r\n\t\t\tتائید می باشد</font></span><font face=Tahoma size=3><input type=checkbox name=C11 value=ON disabled=true ");
