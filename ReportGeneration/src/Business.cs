@@ -41,7 +41,7 @@ namespace ReportGeneration
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             int numSeptaGroup5 = 0;
-            int numSeptaGroup1innerIndex = 0;
+            int numSeptaGroupDoor = 0;
             int numSeptaGroup2innerIndex = 0;
             int numSeptaGroup3innerIndex = 0;
             int numSeptaGroup4innerIndex = 0;
@@ -133,7 +133,7 @@ namespace ReportGeneration
                         switch (node.SeptumType)
                         {
                             case 0:
-                                numSeptaGroup1innerIndex++;
+                                numSeptaGroupDoor++;
                                 break;
                             case 1:
                                 numSeptaGroupNotControled++;
@@ -486,13 +486,13 @@ namespace ReportGeneration
             else
                 sb.Append("&nbsp;");
                 sb.Append("</span></td>\r\n\t\t                    <td align=center>&nbsp;</td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td width=10% align=center>&nbsp;</td>\r\n\t\t                    <td borderColor=#000000 width=30% bgColor=" + c + "#c0c0c0" + c + " colSpan=2 style=" + c + "border-style: solid; border-width: 1px" + c + ">\r\n\t\t                    <span lang=FA style=font-family: Tahoma><font size=2 face=Tahoma>در</font></span></td>\r\n\t\t                    <td width=10% align=center borderColor=#000000  colSpan=2 style=" + c + "border-style: solid; border-width: 1px" + c + ">\r\n\t\t                    <span lang=en-us>");
-            if (numSeptaGroup1innerIndex != 0)
-                sb.Append(numSeptaGroup1innerIndex.ToString());
+            if (numSeptaGroupDoor != 0)
+                sb.Append(numSeptaGroupDoor.ToString());
             else sb.Append("&nbsp;");
                 sb.Append("</span></td>\r\n\t\t                <td width=15% align=center borderColor=#000000  colSpan=2 style=" + c + "border-style: solid; border-width: 1px" + c + ">\r\n\t\t                <span lang=en-us>");
             // Doors come last, so their start checks every earlier category from glazing back to
             // the exterior walls.
-            if (numSeptaGroup1innerIndex != 0)
+            if (numSeptaGroupDoor != 0)
             {
                 int num = 1;
                 if (numSeptaGroup5 != 0)
@@ -512,23 +512,23 @@ namespace ReportGeneration
             else
                 sb.Append("&nbsp;");
                 sb.Append("</span></td>\r\n\t\t                <td width=15% align=center borderColor=#000000  colSpan=2 style=" + c + "border-style: solid; border-width: 1px" + c + ">\r\n\t\t                <span lang=en-us>");
-            if (numSeptaGroup1innerIndex != 0)
+            if (numSeptaGroupDoor != 0)
             {
                 // When every earlier category is empty, doors end at their own count. In that case
                 // the exterior-wall count added is 0.
-                int num = numSeptaGroup1innerIndex;
+                int num = numSeptaGroupDoor;
                 if (numSeptaGroup5 != 0)
-                    num = numSeptaGroup1innerIndex + lastGlass;
+                    num = numSeptaGroupDoor + lastGlass;
                 else if (numSeptaGroup4innerIndex != 0)
-                    num = numSeptaGroup1innerIndex + lastFloorGround;
+                    num = numSeptaGroupDoor + lastFloorGround;
                 else if (numSeptaGroup3innerIndex != 0)
-                    num = numSeptaGroup1innerIndex + lastFloorAir;
+                    num = numSeptaGroupDoor + lastFloorAir;
                 else if (numSeptaGroup2innerIndex != 0)
-                    num = numSeptaGroup1innerIndex + lastRoof;
+                    num = numSeptaGroupDoor + lastRoof;
                 else if (numSeptaGroupNotControled != 0)
-                    num = numSeptaGroup1innerIndex + (numSeptaGroup1exterior + numSeptaGroupNotControled);
+                    num = numSeptaGroupDoor + (numSeptaGroup1exterior + numSeptaGroupNotControled);
                 else
-                    num = numSeptaGroup1innerIndex + numSeptaGroup1exterior;
+                    num = numSeptaGroupDoor + numSeptaGroup1exterior;
                 sb.Append(num.ToString());
             }
             else
