@@ -1429,18 +1429,18 @@ namespace ReportGeneration
                 int ind = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
                 // Walls defined for the inertia section use the rounded-mass variant (true). The
                 // fallback list below uses false.
-                float Rounded = calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID, true);
+                float effectiveMass = calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID, true);
                 // The total is mass per m2 times area. For example, 300 kg/m2 × 40 m2 = 12000 kg.
-                massToat += Rounded * node.Area;
+                massToat += effectiveMass * node.Area;
                 numWalls++;
                 sb.Append(" <tr>\r\n\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;");
                 sb.Append(numWalls.ToString());
                 sb.Append("</font></td>\r\n\t\t                            <td bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + node.Name + "</font></td>\r\n" +
                             "\t\t                            <td bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + typ + "</font></td>\r\n" +
                             "\t\t                            <td colspan='2' align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + calc.surfaceWeight(node.ID, true).ToString() + "</font></td>\r\n" +
-                            "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + Rounded.ToString() + "</font></td>\r\n" +
+                            "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + effectiveMass.ToString() + "</font></td>\r\n" +
                             "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + node.Area.ToString() + "</font></td>\r\n" +
-                            "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + ( node.Area * Rounded) .ToString()+ "</font></td>\r\n" +
+                            "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + ( node.Area * effectiveMass) .ToString()+ "</font></td>\r\n" +
                             "\t                            </tr>");
             }
             
@@ -1455,17 +1455,17 @@ namespace ReportGeneration
                     commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al1[i];
                     string typ = calc.findJedarType(node.SeptumGroup, node.SeptumType);
                     int ind = calc.findJedarIndex(node.SeptumGroup, node.SeptumType);
-                    float Rounded = calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID, false);
-                    massToat += Rounded * node.Area;
+                    float effectiveMass = calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID, false);
+                    massToat += effectiveMass * node.Area;
                     numWalls++;
                     sb.Append(" <tr>\r\n\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;");
                     sb.Append(numWalls.ToString());
                     sb.Append("</font></td>\r\n\t\t                            <td bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + node.Name + "</td>\r\n" +
                                 "\t\t                            <td bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + typ + "</td>\r\n" +
                                 "\t\t                            <td colspan='2' align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + calc.surfaceWeight(node.ID, false) .ToString()+ "</td>\r\n" +
-                                "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + Rounded.ToString() + "</font></td>\r\n" +
+                                "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + effectiveMass.ToString() + "</font></td>\r\n" +
                                 "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + node.Area.ToString() + "</font></td>\r\n" +
-                                "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + (node.Area * Rounded).ToString() + "</font></td>\r\n" +
+                                "\t\t                            <td align='center' bordercolor='#000000'><font face='Tahoma' size='2'>&nbsp;" + (node.Area * effectiveMass).ToString() + "</font></td>\r\n" +
                                 "\t                            </tr>");	
                 }
             }
