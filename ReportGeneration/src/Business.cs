@@ -297,7 +297,7 @@ namespace ReportGeneration
             float vol = Convert.ToSingle(aproject.UsefulV);
             // Gamma takes the villa and continuous-use flags from GlobalVar, not from the project
             // passed in, so those globals must already match this project.
-            float gammaCalc = calc.calculateGama(aCity.ID, aproject.ID, usefullA, Convert.ToDouble(aproject.SunIndex), commonlayer.GlobalVar.isVilla, commonlayer.GlobalVar.isContinuous, false);
+            float gammaCalc = calc.calculateGama(aCity.ID, aproject.ID, usefullA, aproject.SunIndex, commonlayer.GlobalVar.isVilla, commonlayer.GlobalVar.isContinuous, false);
             // The printed product is V times gamma. For example, V = 500 m3 and gamma = 0.3 W/m3K
             // give 150 W/K.
             float finalVol = vol * gammaCalc;
@@ -701,7 +701,7 @@ namespace ReportGeneration
                                     // gives 0.1 / 0.5 = 0.2 m2K/W.
                                     if (!(stuff.R == 0))
                                     {
-                                        RR = Convert.ToDouble(stuff.R);
+                                        RR = stuff.R;
                                     }
                                     else
                                         RR = Math.Round(Convert.ToSingle(layerNode.Thickness) / 1000 / stuff.Landa, 5);
