@@ -733,15 +733,15 @@ namespace ReportGeneration
                             // second. Both are added to R after the layers, so the total includes
                             // them.
                             System.Collections.ArrayList arr = calc.airResistent(node.SeptumGroup, node.SeptumType);
-                            string A1 = arr[0].ToString();
-                            string A2 = arr[1].ToString();
-                            R = R + Convert.ToDouble(A1);
-                            R = R + Convert.ToDouble(A2);
+                            string rsi = arr[0].ToString();
+                            string rse = arr[1].ToString();
+                            R = R + Convert.ToDouble(rsi);
+                            R = R + Convert.ToDouble(rse);
                             sb.Append("<tr>\r\n\t                        <td colspan=1 style=border-right-style: align=center width=10%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>\r\n\t                        داخل</font></td>\r\n\t                        <td colspan=2 style=border-right-style: align=center width=40%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>مبحث 19</font></td>\r\n\t                        <td colspan=3 style=border-right-style: align=center width=25%>&nbsp;</td>\r\n\t                        <td colspan=2 style=border-left-style: align=center width=25%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>");
-                            sb.Append(A1);
+                            sb.Append(rsi);
                             sb.Append("</td>\r\n                        </tr>");
                             sb.Append("<tr>\r\n\t                        <td colspan=1 style=border-right-style: align=center width=10%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>\r\n\t                        خارج</font></td>\r\n\t                        <td colspan=2 style=border-right-style: align=center width=40%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>مبحث 19</font></td>\r\n\t                        <td colspan=3 style=border-right-style: align=center width=25%>&nbsp;</td>\r\n\t                        <td colspan=2 style=border-left-style: align=center width=25%>\r\n\t\t\t\t\t\t\t<font face=Tahoma size=1>");
-                            sb.Append(A2);
+                            sb.Append(rse);
 
                             sb.Append("</td>\r\n                        </tr>");
                         }
