@@ -288,8 +288,7 @@ namespace ReportGeneration
             {
                 // The mass per useful area is computed only when it will be printed. This call
                 // runs only in the group-1-and-hot case.
-                float mu = calc.totalMassOfArea(aproject.ID, usefullA, false);
-                sb.Append(mu.ToString());
+                sb.Append(calc.totalMassOfArea(aproject.ID, usefullA, false).ToString());
             }
             sb.Append("</span></font></td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td align=center colspan=9>\r\n\t\t                    <ul>\r\n\t\t\t                    <li>\r\n\t\t\t                    <p align=right>\r\n\t\t\t                    <span lang=AR-SA style=line-height: 130%; font-family: Tahoma; font-weight: normal dir=RTL>\r\n\t\t\t                    <font size=2 face=Tahoma>در صورت مثبت بودن پاسخ سئوال *، با توجه به نتایج \r\n\t\t\t                    ** و *** ضریب تصحیح انتقال حرارت مرجع و حجم مفید ساختمان مشخص \r\n\t\t\t                    گردد.</font></span></li>\r\n\t\t                    </ul>\r\n\t\t                    </td>\r\n\t                    </tr>\r\n\t                    <tr>\r\n\t\t                    <td align=center colspan=4 dir=ltr><font face=Tahoma size=2>V*</font><span style=font-family: Tahoma><font size=2>g</font></span><font face=Tahoma size=2>=</font><span lang=FA dir=RTL style=font-family: Tahoma><font size=2>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></span><font size=2><span dir=RTL style=font-family: Tahoma lang=en-us>");
             // UsefulV is converted here whatever the group is, so it must hold a number when the
@@ -720,8 +719,7 @@ namespace ReportGeneration
                                 sb.Append("</font></td>\r\n\t\t                        <td style=font-family align=center width=10%>\r\n\t\t\t\t\t\t\t\t<font face=Tahoma size=1>");
                                 // Thickness is stored in millimetres and shown in metres to three
                                 // decimals, so 125 mm shows as 0.125.
-                                float lay = Convert.ToSingle(Math.Round(Convert.ToSingle(layerNode.Thickness) / 1000, 3));
-                                sb.Append(lay.ToString());
+                                sb.Append(Convert.ToSingle(Math.Round(Convert.ToSingle(layerNode.Thickness) / 1000, 3)).ToString());
                                 sb.Append("</font></td>\r\n\t\t                        <td style=font-family align=center width=10%>\r\n\t\t\t\t\t\t\t\t<font face=Tahoma size=1>");
                                 sb.Append(Math.Round(layerWeightSurfaceCoeff, 2).ToString());
                                 sb.Append("</font></td>\r\n                                <td style=font-family align=center width=10%>\r\n\t\t\t\t\t\t\t\t<font face=Tahoma size=1>");
@@ -776,8 +774,7 @@ namespace ReportGeneration
                         {
                             // U is the inverse of the total resistance. For example, R = 2.5 m2K/W
                             // gives U = 0.4 W/m2K.
-                            float finalU = Convert.ToSingle(Math.Round(1 / R, 3));
-                            sb.Append(finalU.ToString());
+                            sb.Append(Convert.ToSingle(Math.Round(1 / R, 3)).ToString());
                         }
                         else
                             sb.Append(layerCode);
