@@ -1420,8 +1420,8 @@ namespace ReportGeneration
             {
                 commonlayer.elementGroupNodeDto node = (commonlayer.elementGroupNodeDto)al[i];
                 string typ = calc.findJedarType(node.SeptumGroup, node.SeptumType);
-                // Walls defined for the inertia section use the rounded-mass variant (true). The
-                // fallback list below uses false.
+                // Walls defined for the inertia section take their layers from the inertia section
+                // (true). The fallback list below uses false.
                 float effectiveMass = calc.massOfAreaOfaWall(node.SeptumGroup, node.SeptumType, node.ID, true);
                 // The total is mass per m2 times area. For example, 300 kg/m2 × 40 m2 = 12000 kg.
                 massToat += effectiveMass * node.Area;

@@ -40,7 +40,7 @@ namespace caldenia
             addTotal("فضای کنترل نشده", c.AreaTotalNotControl, c.USourceTotalNotControl, c.UDesignTotalNotControl, c.UASourceTotalNotControl, c.UADesignTotallNotControl);
             float reference = c.UASourceTotalWall + c.UASourceTotalCeil + c.UASourceTotalFloorAir + c.UASourceTotalFloorG
                 + c.UASourceTotalWindow + c.UASourceTotalDoor + c.UASourceTotalNotControl;
-            // group 1 adds gamma times the useful volume (Business.cs:988-993)
+            // group 1 adds gamma times the useful volume, as generateForm3 in Business does
             if (GlobalVar.groupNumber == 1)
                 reference += calc.calculateGama(int.Parse(GlobalVar.cityId), GlobalVar.projectId, GlobalVar.usefullA, GlobalVar.sunInd,
                     GlobalVar.isVilla, GlobalVar.isContinuous, false) * GlobalVar.usefullVOl;
